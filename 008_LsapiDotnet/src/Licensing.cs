@@ -18,7 +18,7 @@ namespace LsapiDotnet
 		/// <param name="IsLiteEditionInUse">Set By reference 1 is Lite edition in use, 0 if full edition</param>
 		/// <returns>Retruns TRUE if Lite flag set</returns>
 		/// <exception cref="">No exception</exception>
-		public static bool IsLiteFlagOn(out bool IsLiteEditionInUse)
+		public static bool IsLiteFlagOn(ref bool IsLiteEditionInUse)
 		{
 			IsLiteEditionInUse= false;
 			CRMIMODULELib.LicenseConfig objConfig = new CRMIMODULELib.LicenseConfigClass();

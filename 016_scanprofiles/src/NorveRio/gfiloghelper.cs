@@ -36,6 +36,12 @@ namespace NorveRio
         //simple request
         private const string RequestSimple = "%Source; %Locking; %CSV Log Name; %Output Type; %CSV Limit;";
 
+        [DllImport("gfi_log.dll", EntryPoint = "gfilog_start_ex_w", CharSet = CharSet.Unicode, CallingConvention = CallingConvention.Cdecl)]
+        private static extern bool gfilog_start_ex_w(out UIntPtr pphndl, string strRequest, string strSource, int nLocking, string strLogFile, string strRegistryKey, int nOutputType, int nLogFileLimit);
+
+        [DllImport("gfi_log.dll", EntryPoint = "gfilog_log_w", CharSet = CharSet.Unicode, CallingConvention = CallingConvention.Cdecl)]
+        private static extern bool gfilog_log_w(uint phndl, uint EntryType, uint ErrorNo, IntPtr Buffer, uint BufferSize, string Index, string Message);
+
         [DllImport("gfi_log.dll", EntryPoint = "gfilog_stop", CharSet = CharSet.Unicode, CallingConvention = CallingConvention.Cdecl)]
         private static extern void gfilog_stop(uint hndl);
 

@@ -1,0 +1,49 @@
+// Stand-in for the scanning engine's configuration store that the CRMIMODULELib COM classes sit
+// on: one settings file, Data\settings.xml beside the programs, one element per config class and
+// one attribute per property. What one page or dialog writes, the next one reads.
+using System;
+using System.IO;
+using System.Xml;
+
+namespace CRMIMODULELib
+{
+	internal static class ConfigStore
+	{
+		/// <summary>The programs' data folder (LANDETRO_DATA overrides it).</summary>
+		public static string DataDir
+		{
+			get { return Environment.GetEnvironmentVariable("LANDETRO_DATA") ?? Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data"); }
+		}
+
+		static string FilePath { get { return Path.Combine(DataDir, "settings.xml"); } }
+
+		static XmlDocument Load()
+		{
+			XmlDocument doc = new XmlDocument();
+			if (File.Exists(FilePath)) doc.Load(FilePath);
+			else doc.AppendChild(doc.CreateElement("settings"));
+			return doc;
+		}
+
+		public static string Read(string section, string name, string defaultValue)
+		{
+			lock (typeof(ConfigStore))
+			{
+				XmlElement e = Load().DocumentElement[section];
+				return (e != null && e.HasAttribute(name)) ? e.GetAttribute(name) : defaultValue;
+			}
+		}
+
+		public static void Write(string section, string name, string value)
+		{
+			lock (typeof(ConfigStore))
+			{
+				XmlDocument doc = Load();
+				XmlElement e = doc.DocumentElement[section] ?? (XmlElement)doc.DocumentElement.AppendChild(doc.CreateElement(section));
+				e.SetAttribute(name, value);
+				Directory.CreateDirectory(DataDir);
+				doc.Save(FilePath);
+			}
+		}
+	}
+}
