@@ -1,4 +1,4 @@
-using GfiAppFramework;
+using LandetroAppFramework;
 
 namespace scanprofiles
 {

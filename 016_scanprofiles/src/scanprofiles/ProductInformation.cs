@@ -1,5 +1,5 @@
 using System;
-using GfiAppFramework;
+using LandetroAppFramework;
 
 namespace scanprofiles
 {

@@ -1,8 +1,8 @@
 using System;
 using System.Drawing;
 using System.Resources;
-using GfiAppFramework;
-using GfiAppFramework.Exceptions;
+using LandetroAppFramework;
+using LandetroAppFramework.Exceptions;
 using System.Runtime.InteropServices;
 using System.Globalization;
 using System.Threading;

@@ -1,0 +1,100 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Xml;
+using LandetroAppFramework;
+using LandetroAppFramework.UI;
+using Xunit;
+
+/// <summary>A page that records the requests it gets.</summary>
+public class RecordingPage : PageControl
+{
+	public static readonly List<object[]> Requests = new List<object[]>();
+
+	public override object OnRequest(string senderId, string method, params object[] list)
+	{
+		Requests.Add(new object[] { ID, senderId, method, list });
+		return "done";
+	}
+}
+
+public class FrameworkTests
+{
+	static readonly string BinDir = AppDomain.CurrentDomain.BaseDirectory;
+
+	/// <summary>The console's own page list, plus a recording page under the given id.</summary>
+	static string PageList(string recordingId)
+	{
+		XmlDocument doc = new XmlDocument();
+		doc.Load(Path.Combine(BinDir, "ManagementConsole.pages.xml"));
+		XmlElement page = doc.CreateElement("page");
+		page.SetAttribute("id", recordingId);
+		page.SetAttribute("assembly", "Security.Tests.dll");
+		page.SetAttribute("class", "RecordingPage");
+		page.SetAttribute("caption", "Recorder");
+		doc.DocumentElement.AppendChild(page);
+		string path = Path.Combine(BinDir, "tests.pages.xml");
+		doc.Save(path);
+		return path;
+	}
+
+	/// <summary>Runs the host until its window is idle, calls the action there, then closes the window.</summary>
+	static void RunUntilIdle<T>(FormApplication<T> host, Action action) where T : IProductInformation, new()
+	{
+		Exception failure = null;
+		EventHandler onIdle = null;
+		onIdle = delegate
+		{
+			Application.Idle -= onIdle;
+			try { action(); } catch (Exception ex) { failure = ex; }
+			host.MainForm.Close();
+		};
+		Application.Idle += onIdle;
+		host.Run();
+		if (failure != null) throw new Exception("The check failed inside the message loop.", failure);
+	}
+
+	[Fact]
+	public void ConsoleCreatesPagesFromItsListAndRoutesRequests()
+	{
+		RecordingPage.Requests.Clear();
+		ManagementConsole.ConsoleFramework console = new ManagementConsole.ConsoleFramework();
+		console.PageListPath = PageList("idRecorder");
+		object result = null, missing = "not called";
+		RunUntilIdle(console, delegate
+		{
+			result = console.SendRequest("idReportCenter", "idRecorder", "Refresh", true, false, "<xml/>");
+			missing = console.SendRequest("idReportCenter", "idNoSuchPage", "Refresh", false, "x");
+		});
+
+		PageControl reportCenter = console.Pages[0];
+		Assert.IsType<ReportCenterWebUI.MainForm>(reportCenter);
+		Assert.Equal("idReportCenter", reportCenter.ID);
+		Assert.Equal("Report Center", reportCenter.Caption);
+		Assert.Same(console, reportCenter.Framework);
+		Assert.Equal("done", result);
+		Assert.Null(missing);
+		object[] request = Assert.Single(RecordingPage.Requests);
+		Assert.Equal(new object[] { "idRecorder", "idReportCenter", "Refresh" }, new[] { request[0], request[1], request[2] });
+		Assert.Equal(new object[] { "<xml/>" }, (object[])request[3]);
+	}
+
+	[Fact]
+	public void ScanProfilesInitializerSendsLoadProfileThroughTheHost()
+	{
+		RecordingPage.Requests.Clear();
+		ManagementConsole.ConsoleFramework host = new ManagementConsole.ConsoleFramework();
+		host.PageListPath = PageList("idScanningProfiles");
+		Type initializerType = Type.GetType("scanprofiles.Initializer, scanprofiles", true);
+		object initializer = Activator.CreateInstance(initializerType, true);
+		initializerType.GetField("m_strProfile").SetValue(initializer, "Full Scan");
+		host.ApplicationInitializer = (IAppInitializer)initializer;
+		RunUntilIdle(host, delegate { });
+
+		object[] request = Assert.Single(RecordingPage.Requests);
+		Assert.Equal(new object[] { "idScanningProfiles", "initializer", "LoadProfile" }, new[] { request[0], request[1], request[2] });
+		Assert.Equal(new object[] { "Full Scan" }, (object[])request[3]);
+	}
+}
