@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Reflection;
-using System.Windows.Forms;
 using System.Xml;
 using LandetroAppFramework;
 using LandetroAppFramework.UI;
@@ -22,38 +20,17 @@ public class RecordingPage : PageControl
 
 public class FrameworkTests
 {
-	static readonly string BinDir = AppDomain.CurrentDomain.BaseDirectory;
-
 	/// <summary>The console's own page list, plus a recording page under the given id.</summary>
 	static string PageList(string recordingId)
 	{
 		XmlDocument doc = new XmlDocument();
-		doc.Load(Path.Combine(BinDir, "ManagementConsole.pages.xml"));
-		XmlElement page = doc.CreateElement("page");
-		page.SetAttribute("id", recordingId);
-		page.SetAttribute("assembly", "Security.Tests.dll");
-		page.SetAttribute("class", "RecordingPage");
-		page.SetAttribute("caption", "Recorder");
-		doc.DocumentElement.AppendChild(page);
-		string path = Path.Combine(BinDir, "tests.pages.xml");
+		doc.Load(Path.Combine(TestEnvironment.BinDir, "ManagementConsole.pages.xml"));
+		XmlDocument recorder = new XmlDocument();
+		recorder.Load(TestEnvironment.PageList(recordingId, "Security.Tests.exe", "RecordingPage"));
+		doc.DocumentElement.AppendChild(doc.ImportNode(recorder.DocumentElement.FirstChild, true));
+		string path = Path.Combine(TestEnvironment.TempDir("pages"), "console.pages.xml");
 		doc.Save(path);
 		return path;
-	}
-
-	/// <summary>Runs the host until its window is idle, calls the action there, then closes the window.</summary>
-	static void RunUntilIdle<T>(FormApplication<T> host, Action action) where T : IProductInformation, new()
-	{
-		Exception failure = null;
-		EventHandler onIdle = null;
-		onIdle = delegate
-		{
-			Application.Idle -= onIdle;
-			try { action(); } catch (Exception ex) { failure = ex; }
-			host.MainForm.Close();
-		};
-		Application.Idle += onIdle;
-		host.Run();
-		if (failure != null) throw new Exception("The check failed inside the message loop.", failure);
 	}
 
 	[Fact]
@@ -63,7 +40,7 @@ public class FrameworkTests
 		ManagementConsole.ConsoleFramework console = new ManagementConsole.ConsoleFramework();
 		console.PageListPath = PageList("idRecorder");
 		object result = null, missing = "not called";
-		RunUntilIdle(console, delegate
+		TestEnvironment.RunUntilIdle(console, delegate
 		{
 			result = console.SendRequest("idReportCenter", "idRecorder", "Refresh", true, false, "<xml/>");
 			missing = console.SendRequest("idReportCenter", "idNoSuchPage", "Refresh", false, "x");
@@ -91,7 +68,7 @@ public class FrameworkTests
 		object initializer = Activator.CreateInstance(initializerType, true);
 		initializerType.GetField("m_strProfile").SetValue(initializer, "Full Scan");
 		host.ApplicationInitializer = (IAppInitializer)initializer;
-		RunUntilIdle(host, delegate { });
+		TestEnvironment.RunUntilIdle(host, delegate { });
 
 		object[] request = Assert.Single(RecordingPage.Requests);
 		Assert.Equal(new object[] { "idScanningProfiles", "initializer", "LoadProfile" }, new[] { request[0], request[1], request[2] });

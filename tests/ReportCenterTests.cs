@@ -54,8 +54,7 @@ public class ReportCenterTests : IDisposable
 	{
 		using (ReportCenterWebUI.MainForm page = PageWithHomePage(""))
 		{
-			MethodInfo clicked = page.GetType().GetMethod("actionLblAboutReportCenter_LinkClicked", BindingFlags.NonPublic | BindingFlags.Instance);
-			clicked.Invoke(page, new object[] { null, null });
+			TestEnvironment.Click(page, "actionLblAboutReportCenter_LinkClicked");
 		}
 		Assert.Equal("lnss.chm|reporting.htm\n", File.ReadAllText(Path.Combine(logDir, "hhctrl.log")));
 	}

@@ -1,7 +1,8 @@
 // Stand-in for the app framework's host (LandetroAppFramework.FormApplication<T>): the main
 // window of a program, with the list of its pages beside the page area and a status bar. The
 // pages come from the program's page list, a plain XML file beside the exe named after it
-// (scanprofiles.pages.xml): <pages><page id="" assembly="" class="" caption=""/></pages>.
+// (scanprofiles.pages.xml): <pages><page id="" assembly="" class="" caption=""/></pages>,
+// each assembly beside the exe.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -154,12 +155,11 @@ namespace LandetroAppFramework
 				throw new FailedToInitializeException("The page list " + PageListPath + " is missing.", null);
 			XmlDocument doc = new XmlDocument();
 			doc.Load(PageListPath);
-			string dir = Path.GetDirectoryName(Path.GetFullPath(PageListPath));
 			foreach (XmlElement entry in doc.SelectNodes("/pages/page"))
 			{
 				try
 				{
-					Assembly assembly = Assembly.LoadFrom(Path.Combine(dir, entry.GetAttribute("assembly")));
+					Assembly assembly = Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, entry.GetAttribute("assembly")));
 					PageControl page = (PageControl)Activator.CreateInstance(assembly.GetType(entry.GetAttribute("class"), true));
 					page.ID = entry.GetAttribute("id");
 					page.Caption = entry.GetAttribute("caption");

@@ -42,9 +42,9 @@ namespace ExecutiveReportsUI
 
             try
             {
-                // The quotes are part of the file name so a startup path containing spaces stays
-                // one token.
-                FileName = string.Format("\"{0}\\rpexportop.exe\"", Application.StartupPath);
+                // FileName is not split on spaces, so the path needs no quotes: quoted, it names
+                // no file.
+                FileName = Path.Combine(Application.StartupPath, "rpexportop.exe");
             }
             catch (Exception E)
             {

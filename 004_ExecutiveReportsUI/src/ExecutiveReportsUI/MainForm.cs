@@ -2,8 +2,8 @@ using System;
 using System.IO;
 using System.Xml;
 using System.Windows.Forms;
-using GfiAppFramework;
-using GfiAppFramework.UI;
+using LandetroAppFramework;
+using LandetroAppFramework.UI;
 using NorveRio;
 using System.Diagnostics;
 using Microsoft.Win32;
@@ -12,7 +12,7 @@ using System.ComponentModel;
 namespace ExecutiveReportsUI
 {
     [Page]
-    public class MainForm : GfiAppFramework.UI.PageControl
+    public class MainForm : LandetroAppFramework.UI.PageControl
     {
         // Specific
         private const string IDS_Teplate_Loading_RelativePath = @"Templates\template_loadingreport.xml";
@@ -22,10 +22,10 @@ namespace ExecutiveReportsUI
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.ImageList imageList;
         private CommonUtils.HeaderPanel.HeaderPanel headerPanel1;
-        private GfiAppFramework.UI.ActionsNavigationPanel actnavCommonTasks;
-        private GfiAppFramework.UI.ActionLinkLabel actionLinkLabelLaunchReportPack;
-        private GfiAppFramework.UI.ActionLinkLabel actionLinkLabelSaveReport;
-        private GfiAppFramework.UI.ActionLinkLabel actionLinkLabelPrintReport;
+        private LandetroAppFramework.UI.ActionsNavigationPanel actnavCommonTasks;
+        private LandetroAppFramework.UI.ActionLinkLabel actionLinkLabelLaunchReportPack;
+        private LandetroAppFramework.UI.ActionLinkLabel actionLinkLabelSaveReport;
+        private LandetroAppFramework.UI.ActionLinkLabel actionLinkLabelPrintReport;
         private System.Windows.Forms.WebBrowser webBrowserControl;
         private System.ComponentModel.BackgroundWorker backgroundWorkerGenerateReport;
         public delegate void ExecutiveReportFinishedGenerating(string reportLocation);
@@ -67,10 +67,10 @@ namespace ExecutiveReportsUI
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
             this.imageList = new System.Windows.Forms.ImageList(this.components);
             this.headerPanel1 = new CommonUtils.HeaderPanel.HeaderPanel();
-            this.actnavCommonTasks = new GfiAppFramework.UI.ActionsNavigationPanel();
-            this.actionLinkLabelSaveReport = new GfiAppFramework.UI.ActionLinkLabel();
-            this.actionLinkLabelPrintReport = new GfiAppFramework.UI.ActionLinkLabel();
-            this.actionLinkLabelLaunchReportPack = new GfiAppFramework.UI.ActionLinkLabel();
+            this.actnavCommonTasks = new LandetroAppFramework.UI.ActionsNavigationPanel();
+            this.actionLinkLabelSaveReport = new LandetroAppFramework.UI.ActionLinkLabel();
+            this.actionLinkLabelPrintReport = new LandetroAppFramework.UI.ActionLinkLabel();
+            this.actionLinkLabelLaunchReportPack = new LandetroAppFramework.UI.ActionLinkLabel();
             this.webBrowserControl = new System.Windows.Forms.WebBrowser();
             this.backgroundWorkerGenerateReport = new System.ComponentModel.BackgroundWorker();
             this.navigationControl.SuspendLayout();
@@ -658,11 +658,11 @@ namespace ExecutiveReportsUI
             {
                 // Reads the local-machine hive. The returned key holds the path of another
                 // registry key, not an install path.
-                RegistryKey rootKey = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\GFI\ReportCenter");
+                RegistryKey rootKey = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\LANDETRO\ReportCenter");
                 // Check if key/value exists and return
                 if (rootKey == null)
                 {
-                    GFILog.LogInfo("No version of the GFI ReportCenter is installed.");
+                    GFILog.LogInfo("No version of the LANDETRO ReportCenter is installed.");
                 }
                 else
                 {

@@ -30,10 +30,10 @@ namespace HtmlExport
         public string GetRpExportCssFileName()
         {
             StringBuilder oProductName = new StringBuilder(1024,1024);
-            // The loaded branding string with "Config" appended names the subkey under HKLM that
-            // holds DataDir.
+            // The Config subkey of the product key that the loaded branding string names, under
+            // HKLM, holds DataDir.
             LoadBrandingString(IDS_SUPPORT_URL, oProductName, 1024);
-            oProductName.Append("Config");
+            oProductName.Append("\\Config");
 
             RegistryKey oHKEY_LM = Registry.LocalMachine;
             RegistryKey appReg = oHKEY_LM.OpenSubKey(oProductName.ToString());

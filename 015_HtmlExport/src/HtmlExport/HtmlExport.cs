@@ -344,7 +344,7 @@ namespace HtmlExport
 					htmlFormat.HTMLBaseFolderName     = outputDir; // Main HTML file folder
 
                     ErrorManager.LogInfo("html destination:"+ outputDir + reportId +@".html");
-                    htmlFormat.HTMLFileName           = mainReportHTMLName+".html";
+                    htmlFormat.HTMLFileName           = mainReportHTMLName+".htm";
                     
 					htmlFormat.UsePageRange           = false;
 					htmlFormat.HTMLEnableSeparatedPages = false;

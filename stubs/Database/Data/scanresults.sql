@@ -1,0 +1,12 @@
+-- Schema of the scan-results database stand-in: the tables that the project's queries read.
+CREATE TABLE IF NOT EXISTS [Scans] (
+  [Session] INTEGER PRIMARY KEY,
+  [CreatedOn] TEXT NOT NULL,
+  [ScanTarget] TEXT NOT NULL
+);
+CREATE TABLE IF NOT EXISTS [Vulnerabilities] (
+  [Session] INTEGER NOT NULL REFERENCES [Scans]([Session]),
+  [Computer] TEXT NOT NULL,
+  [Name] TEXT NOT NULL,
+  [Level] INTEGER NOT NULL -- 1 high, 2 medium, 3 low
+);

@@ -1,0 +1,102 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Threading;
+using Microsoft.Win32;
+using System.Reflection;
+using System.Windows.Forms;
+
+/// <summary>
+/// Runs a page the way the console runs it, in a process that starts from bin/ as the console
+/// does (the page finds the programs beside it through Application.StartupPath).
+/// </summary>
+static class Program
+{
+	static int Main(string[] args)
+	{
+		if (args.Length == 2 && args[0] == "executive-report") return ExecutiveReport(int.Parse(args[1]));
+		if (args.Length == 1 && args[0] == "report-pack-install") return ReportPackDownload(false);
+		if (args.Length == 1 && args[0] == "report-pack-cancel") return ReportPackDownload(true);
+		return 1;
+	}
+
+	/// <summary>
+	/// The executive-report page hears that a scan session finished while it is hidden, then is
+	/// shown by idAnalyzeUI: prints whether it loaded an exported report, the report, and whether
+	/// closing the console removed the export folders.
+	/// </summary>
+	static int ExecutiveReport(int session)
+	{
+		ManagementConsole.ConsoleFramework console = TestEnvironment.HostWith("idRecorder", "ExecutiveReport_NetworkVulnerabilitySummary", "ExecutiveReportsUI.dll", "ExecutiveReportsUI.MainForm");
+		TestEnvironment.RunUntilIdle(console, delegate
+		{
+			Control page = console.Pages[1];
+			LinkLabel print = (LinkLabel)page.GetType().GetField("actionLinkLabelPrintReport", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page);
+			console.BroadcastRequest("idSecurityScanner", "BroadcastFromDelphiPlugin",
+				"<module name='SecurityScannerUI'><call><params><param name='ScanStarted' value='0'/><param name='SessionID' value='" + session + "'/></params></call></module>");
+			Console.WriteLine("loaded while hidden: " + print.Enabled);
+			console.SendRequest("idAnalyzeUI", "ExecutiveReport_NetworkVulnerabilitySummary", "OnShow", false);
+			Console.WriteLine("loaded on show: " + TestEnvironment.WaitFor(() => print.Enabled, 60));
+			foreach (string report in ExportFolders().SelectMany(dir => Directory.GetFiles(dir, "*.htm", SearchOption.AllDirectories)))
+				Console.WriteLine(File.ReadAllText(report));
+		});
+		Console.WriteLine("export folders left: " + ExportFolders().Length);
+		return 0;
+	}
+
+	/// <summary>
+	/// The report-pack page, with the pack not installed, downloads the installer kit from this
+	/// machine and runs it, or is cancelled halfway through the download: prints whether the pack
+	/// is installed before and after, the requests idAnalyzeUI got and whether the kit's file is
+	/// left.
+	/// </summary>
+	static int ReportPackDownload(bool cancel)
+	{
+		const string installedKey = @"SOFTWARE\LANDETRO\ReportCenter\3.6\LANDETRO Software\LanSurveyor\Reports\IDS\*";
+		string kitFile = Path.Combine(Path.GetTempPath(), "SM_ErrorReports.exe");
+		Registry.LocalMachine.DeleteSubKeyTree(@"SOFTWARE\LANDETRO\ReportCenter\3.6\LANDETRO Software");
+		Console.WriteLine("installed before: " + (Registry.LocalMachine.OpenSubKey(installedKey) != null));
+		ManualResetEvent cancelled = new ManualResetEvent(false);
+		using (HttpListener server = new HttpListener())
+		{
+			server.Prefixes.Add("http://localhost:8731/");
+			server.Start();
+			new Thread(() =>
+			{
+				HttpListenerContext request = server.GetContext();
+				byte[] kit = File.ReadAllBytes(Path.Combine(TestEnvironment.BinDir, "ReportPackSetup.exe"));
+				request.Response.ContentLength64 = kit.Length;
+				// Cancelled, the kit stops halfway until the page gives up on it.
+				request.Response.OutputStream.Write(kit, 0, cancel ? kit.Length / 2 : kit.Length);
+				request.Response.OutputStream.Flush();
+				if (cancel) cancelled.WaitOne(30000);
+				else request.Response.Close();
+			}) { IsBackground = true }.Start();
+
+			ManagementConsole.ConsoleFramework console = TestEnvironment.HostWith("idAnalyzeUI", "idReportPack", "ReportPackUI.dll", "ReportPackUI.MainForm");
+			TestEnvironment.RunUntilIdle(console, delegate
+			{
+				object page = console.Pages[1];
+				TestEnvironment.Click(page, "installBtn_Click");
+				if (cancel)
+				{
+					TestEnvironment.WaitFor(() => File.Exists(kitFile) && new FileInfo(kitFile).Length > 0, 30);
+					TestEnvironment.Click(page, "cancelBtn_Click");
+					cancelled.Set();
+				}
+				TestEnvironment.WaitFor(() => RecordingPage.Requests.Count > 0, cancel ? 3 : 60);
+			});
+		}
+		foreach (object[] request in RecordingPage.Requests)
+			Console.WriteLine("request: " + request[1] + " " + request[2]);
+		Console.WriteLine("installed after: " + (Registry.LocalMachine.OpenSubKey(installedKey) != null));
+		Console.WriteLine("kit left: " + File.Exists(kitFile));
+		return 0;
+	}
+
+	static string[] ExportFolders()
+	{
+		return Directory.GetDirectories(Path.GetTempPath(), "Rpexportop*");
+	}
+}

@@ -1,0 +1,128 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Windows.Forms;
+using System.Xml;
+using LandetroAppFramework;
+
+namespace System.Runtime.CompilerServices
+{
+	[AttributeUsage(AttributeTargets.Method)]
+	sealed class ModuleInitializerAttribute : Attribute
+	{
+	}
+}
+
+/// <summary>What the tests share: a registry of their own, the programs in bin/ and the host.</summary>
+static class TestEnvironment
+{
+	public static string BinDir { get { return AppDomain.CurrentDomain.BaseDirectory; } }
+
+	/// <summary>The tests, and the programs they start, keep their registry in a folder of their own.</summary>
+	[System.Runtime.CompilerServices.ModuleInitializer]
+	internal static void UseOwnRegistry()
+	{
+		if (Environment.GetEnvironmentVariable("MONO_REGISTRY_PATH") == null)
+			Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", TempDir("registry"));
+	}
+
+	public static string TempDir(string name)
+	{
+		string dir = Path.Combine(Path.GetTempPath(), "landetro-" + name + "-" + Guid.NewGuid().ToString("N"));
+		Directory.CreateDirectory(dir);
+		return dir;
+	}
+
+	/// <summary>Runs a program of bin/ under Mono and returns what it printed.</summary>
+	public static string Run(string program, string arguments)
+	{
+		ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + Path.Combine(BinDir, program) + "\" " + arguments);
+		start.UseShellExecute = false;
+		start.RedirectStandardOutput = true;
+		using (Process process = Process.Start(start))
+		{
+			string output = process.StandardOutput.ReadToEnd();
+			process.WaitForExit();
+			return output;
+		}
+	}
+
+	/// <summary>Ends the processes whose command line names the program.</summary>
+	public static void KillProcesses(string program)
+	{
+		foreach (string dir in Directory.GetDirectories("/proc"))
+		{
+			int pid;
+			if (!int.TryParse(Path.GetFileName(dir), out pid) || pid == Process.GetCurrentProcess().Id) continue;
+			try
+			{
+				if (File.ReadAllText(Path.Combine(dir, "cmdline")).Contains(program)) Process.GetProcessById(pid).Kill();
+			}
+			catch (Exception)
+			{
+				// The process has ended meanwhile.
+			}
+		}
+	}
+
+	/// <summary>A page list of the pages (id, assembly, class) given.</summary>
+	public static string PageList(params string[] pages)
+	{
+		XmlDocument doc = new XmlDocument();
+		doc.LoadXml("<pages/>");
+		for (int i = 0; i < pages.Length; i += 3)
+		{
+			XmlElement page = doc.CreateElement("page");
+			page.SetAttribute("id", pages[i]);
+			page.SetAttribute("assembly", pages[i + 1]);
+			page.SetAttribute("class", pages[i + 2]);
+			page.SetAttribute("caption", pages[i]);
+			doc.DocumentElement.AppendChild(page);
+		}
+		string path = Path.Combine(TempDir("pages"), "tests.pages.xml");
+		doc.Save(path);
+		return path;
+	}
+
+	/// <summary>A console with a recording page and the page under test.</summary>
+	public static ManagementConsole.ConsoleFramework HostWith(string recorderId, string pageId, string assembly, string pageClass)
+	{
+		ManagementConsole.ConsoleFramework console = new ManagementConsole.ConsoleFramework();
+		console.PageListPath = PageList(recorderId, "Security.Tests.exe", "RecordingPage", pageId, assembly, pageClass);
+		return console;
+	}
+
+	/// <summary>Calls a page's event handler as its control would.</summary>
+	public static void Click(object page, string handler)
+	{
+		page.GetType().GetMethod(handler, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(page, new object[] { null, null });
+	}
+
+	/// <summary>Runs the host until its window is idle, calls the action there, then closes the window.</summary>
+	public static void RunUntilIdle<T>(FormApplication<T> host, Action action) where T : IProductInformation, new()
+	{
+		Exception failure = null;
+		EventHandler onIdle = null;
+		onIdle = delegate
+		{
+			Application.Idle -= onIdle;
+			try { action(); } catch (Exception ex) { failure = ex; }
+			host.MainForm.Close();
+		};
+		Application.Idle += onIdle;
+		host.Run();
+		if (failure != null) throw new Exception("The check failed inside the message loop.", failure);
+	}
+
+	/// <summary>Lets the message loop run until the condition holds or the time is up.</summary>
+	public static bool WaitFor(Func<bool> condition, int seconds)
+	{
+		DateTime end = DateTime.Now.AddSeconds(seconds);
+		while (!condition() && DateTime.Now < end)
+		{
+			Application.DoEvents();
+			System.Threading.Thread.Sleep(50);
+		}
+		return condition();
+	}
+}
