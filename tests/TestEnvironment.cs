@@ -24,6 +24,14 @@ static class TestEnvironment
 	{
 		if (Environment.GetEnvironmentVariable("MONO_REGISTRY_PATH") == null)
 			Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", TempDir("registry"));
+		// A program's folder ends with a separator, and the pages count on it; the test runner's
+		// domain is set up without one.
+		string programFolder = AppDomain.CurrentDomain.BaseDirectory;
+		if (!string.IsNullOrEmpty(programFolder) && !programFolder.EndsWith("/"))
+		{
+			AppDomainSetup setup = (AppDomainSetup)typeof(AppDomain).GetProperty("SetupInformationNoCopy", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(AppDomain.CurrentDomain);
+			setup.ApplicationBase += "/";
+		}
 	}
 
 	public static string TempDir(string name)
@@ -93,9 +101,9 @@ static class TestEnvironment
 	}
 
 	/// <summary>Calls a page's event handler as its control would.</summary>
-	public static void Click(object page, string handler)
+	public static void Click(object page, string handler, EventArgs e = null)
 	{
-		page.GetType().GetMethod(handler, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(page, new object[] { null, null });
+		page.GetType().GetMethod(handler, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(page, new object[] { null, e });
 	}
 
 	/// <summary>Runs the host until its window is idle, calls the action there, then closes the window.</summary>

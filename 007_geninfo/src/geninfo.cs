@@ -225,12 +225,10 @@ namespace geninfo
                         this.ctManageScanProfiles.Visible = true;
                         this.scanningProfilesManagementToolStripMenuItem.Visible = true;
                         String szProfilesFullPath = "";
-                        // Taking the module name off the full executable path leaves its folder
-                        // with a trailing backslash. For example, C:\App\console.exe becomes
-                        // C:\App\, and the template path becomes
+                        // The folder of the running program, with a trailing separator. For
+                        // example, with C:\App\console.exe the template path becomes
                         // C:\App\Data\Templates\template_scanningprofiles.xml.
-                        szProfilesFullPath = Process.GetCurrentProcess().MainModule.FileName;
-                        szProfilesFullPath = szProfilesFullPath.Replace(Process.GetCurrentProcess().MainModule.ModuleName,"");
+                        szProfilesFullPath = AppDomain.CurrentDomain.BaseDirectory;
                         szProfilesFullPath += "Data\\Templates\\template_scanningprofiles.xml";
                         strXMLurl = szProfilesFullPath;
                         this.navigationControl.Controls.Add(this.actnavCommonTasks);
@@ -246,8 +244,7 @@ namespace geninfo
                         this.manageAutomaticApplicationsUninstallToolStripMenuItem.Visible = true;
                         this.managePatchAutodeploymentToolStripMenuItem.Visible = true;
                         this.configureMSPatchAutodownloadToolStripMenuItem.Visible = true;
-                        szRemediationFullPath = Process.GetCurrentProcess().MainModule.FileName;
-                        szRemediationFullPath = szRemediationFullPath.Replace(Process.GetCurrentProcess().MainModule.ModuleName,"");
+                        szRemediationFullPath = AppDomain.CurrentDomain.BaseDirectory;
                         szRemediationFullPath += "Data\\Templates\\template_remediationgen.xml";
                         strXMLurl = szRemediationFullPath;
                         this.navigationControl.Controls.Add(this.actnavCommonTasks);
@@ -258,8 +255,7 @@ namespace geninfo
                         this.actnavCommonTasks.Visible = true;
                         this.ctAppManagement.Visible = true;
                         this.manageAutomaticApplicationsUninstallToolStripMenuItem.Visible = true;
-                        szRemediationAppsFullPath = Process.GetCurrentProcess().MainModule.FileName;
-                        szRemediationAppsFullPath = szRemediationAppsFullPath.Replace(Process.GetCurrentProcess().MainModule.ModuleName,"");
+                        szRemediationAppsFullPath = AppDomain.CurrentDomain.BaseDirectory;
                         szRemediationAppsFullPath += "Data\\Templates\\template_remediationapps.xml";
                         strXMLurl = szRemediationAppsFullPath;
                         this.navigationControl.Controls.Add(this.actnavCommonTasks);
@@ -272,8 +268,7 @@ namespace geninfo
                         this.managePatchAutodeploymentToolStripMenuItem.Visible = true;
                         this.configureMSPatchAutodownloadToolStripMenuItem.Visible = true;
                         String szRemediationMsUpdatesFullPath = "";
-                        szRemediationMsUpdatesFullPath = Process.GetCurrentProcess().MainModule.FileName;
-                        szRemediationMsUpdatesFullPath = szRemediationMsUpdatesFullPath.Replace(Process.GetCurrentProcess().MainModule.ModuleName,"");
+                        szRemediationMsUpdatesFullPath = AppDomain.CurrentDomain.BaseDirectory;
                         szRemediationMsUpdatesFullPath += "Data\\Templates\\template_remediationmsupdates.xml";
                         strXMLurl = szRemediationMsUpdatesFullPath;
                         this.navigationControl.Controls.Add(this.actnavCommonTasks);
@@ -454,8 +449,7 @@ namespace geninfo
                 }
                 // This uses the same folder derivation as the templates, so the XSL and the
                 // generated XML share a directory.
-                strXMLurl = Process.GetCurrentProcess().MainModule.FileName;
-                strXMLurl = strXMLurl.Replace(Process.GetCurrentProcess().MainModule.ModuleName,"");
+                strXMLurl = AppDomain.CurrentDomain.BaseDirectory;
                 strXMLurl += "Data\\Templates\\generated_profiles.xml";
                 doc.Save(strXMLurl);
             }
@@ -498,7 +492,7 @@ namespace geninfo
                                     LsapiDotnet.BrandingLsapi.LoadBrandingString(LsapiDotnet.brandingString.prodPxCode) + "." + 
                                     LsapiDotnet.BrandingLsapi.LoadBrandingString(LsapiDotnet.brandingString.prodVersion) + "_profiles_editor";
                 // The 100 ms timeout keeps the UI thread from hanging when no editor is running.
-                if(! CallNamedPipe(PipeName, inPipeData, Marshal.SizeOf(mInProfileData), inPipeData, Marshal.SizeOf(mOutProfileData), ref uiBytesRead,100))
+                if(! CallNamedPipe(PipeName, inPipeData, Marshal.SizeOf(mInProfileData), outPipeData, Marshal.SizeOf(mOutProfileData), ref uiBytesRead,100))
                 {
                     uint uiError = (uint)Marshal.GetLastWin32Error();
                     PipeName = "";
@@ -559,8 +553,7 @@ namespace geninfo
                 String szPath;
                 // This resolves to the folder of the running executable, where scanprofiles.exe is
                 // expected.
-                szPath = Process.GetCurrentProcess().MainModule.FileName;
-                szPath = szPath.Replace(Process.GetCurrentProcess().MainModule.ModuleName,"");
+                szPath = AppDomain.CurrentDomain.BaseDirectory;
                 Process myProcess = new Process();
                 myProcess.StartInfo.FileName = szPath + "\\scanprofiles.exe";
                 myProcess.Start();
@@ -667,8 +660,7 @@ namespace geninfo
                     strAnchor = strAnchor.Replace("LINK_ID_","");
                     this.EditProfile(strAnchor);
                     String szCallArguments = "";
-                    szCallArguments = Process.GetCurrentProcess().MainModule.FileName;
-                    szCallArguments = szCallArguments.Replace(Process.GetCurrentProcess().MainModule.ModuleName,"");
+                    szCallArguments = AppDomain.CurrentDomain.BaseDirectory;
                     strAnchor = strAnchor.Replace("LINK_ID_","");
                     Process myProcess = new Process();
                     myProcess.StartInfo.FileName = szCallArguments + "\\scanprofiles.exe";
