@@ -18,17 +18,17 @@ namespace OpenRemoteDesktop
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(UpdatesHistory));
             this.panelPlaceHolder2 = new System.Windows.Forms.Panel();
-            this.navActions = new GfiAppFramework.UI.ActionsNavigationPanel();
-            this.actionDisconnect = new GfiAppFramework.UI.ActionLinkLabel();
-            this.actionDisconnectAll = new GfiAppFramework.UI.ActionLinkLabel();
-            this.actionLinkLabelRemoteStatus = new GfiAppFramework.UI.ActionLinkLabel();
-            this.navCommonTasks = new GfiAppFramework.UI.ActionsNavigationPanel();
-            this.commonTaskNewConnection = new GfiAppFramework.UI.ActionLinkLabel();
-            this.commonTaskDisconnectAll = new GfiAppFramework.UI.ActionLinkLabel();
+            this.navActions = new LandetroAppFramework.UI.ActionsNavigationPanel();
+            this.actionDisconnect = new LandetroAppFramework.UI.ActionLinkLabel();
+            this.actionDisconnectAll = new LandetroAppFramework.UI.ActionLinkLabel();
+            this.actionLinkLabelRemoteStatus = new LandetroAppFramework.UI.ActionLinkLabel();
+            this.navCommonTasks = new LandetroAppFramework.UI.ActionsNavigationPanel();
+            this.commonTaskNewConnection = new LandetroAppFramework.UI.ActionLinkLabel();
+            this.commonTaskDisconnectAll = new LandetroAppFramework.UI.ActionLinkLabel();
             this.panelContentMain = new System.Windows.Forms.Panel();
             this.tcOpenRemoteDesktop = new System.Windows.Forms.TabControl();
             this.tabComputerList = new System.Windows.Forms.TabPage();
-            this.pnlComputers = new GfiAppFramework.UI.BorderedPanel();
+            this.pnlComputers = new LandetroAppFramework.UI.BorderedPanel();
             this.pnlPerformScanLV = new System.Windows.Forms.Panel();
             this.lblNewConnectionLV = new System.Windows.Forms.Label();
             this.lblPerformScanLV = new System.Windows.Forms.Label();
@@ -47,7 +47,7 @@ namespace OpenRemoteDesktop
             this.label2 = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
             this.webBrowserRDCP = new System.Windows.Forms.WebBrowser();
-            this.commonTaskNewScheduledScan = new GfiAppFramework.UI.ActionLinkLabel();
+            this.commonTaskNewScheduledScan = new LandetroAppFramework.UI.ActionLinkLabel();
             this.pageHeaderOperations = new gfiappframeworkex.PageHeaderEx();
             this.contextMenuStripRemoteDC = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.newConnectionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -250,7 +250,7 @@ namespace OpenRemoteDesktop
             resources.ApplyResources(this.pnlComputers, "pnlComputers");
             this.pnlComputers.BackColor = System.Drawing.SystemColors.Window;
             this.pnlComputers.BackgroundImage = null;
-            this.pnlComputers.Border = GfiAppFramework.UI.BorderType.None;
+            this.pnlComputers.Border = LandetroAppFramework.UI.BorderType.None;
             this.pnlComputers.Controls.Add(this.pnlPerformScanLV);
             this.pnlComputers.Controls.Add(this.lvComputers);
             this.pnlComputers.Controls.Add(this.lblComputerListTitle);
@@ -538,14 +538,14 @@ namespace OpenRemoteDesktop
         }
 
         private System.Windows.Forms.Panel panelPlaceHolder2;
-        private GfiAppFramework.UI.ActionsNavigationPanel navActions;
-        private GfiAppFramework.UI.ActionsNavigationPanel navCommonTasks;
-        private GfiAppFramework.UI.ActionLinkLabel commonTaskNewConnection;
-        private GfiAppFramework.UI.ActionLinkLabel commonTaskDisconnectAll;
+        private LandetroAppFramework.UI.ActionsNavigationPanel navActions;
+        private LandetroAppFramework.UI.ActionsNavigationPanel navCommonTasks;
+        private LandetroAppFramework.UI.ActionLinkLabel commonTaskNewConnection;
+        private LandetroAppFramework.UI.ActionLinkLabel commonTaskDisconnectAll;
         private System.Windows.Forms.Panel panelContentMain;
-        private GfiAppFramework.UI.ActionLinkLabel commonTaskNewScheduledScan;
-        private GfiAppFramework.UI.ActionLinkLabel actionDisconnect;
-        private GfiAppFramework.UI.ActionLinkLabel actionDisconnectAll;
+        private LandetroAppFramework.UI.ActionLinkLabel commonTaskNewScheduledScan;
+        private LandetroAppFramework.UI.ActionLinkLabel actionDisconnect;
+        private LandetroAppFramework.UI.ActionLinkLabel actionDisconnectAll;
         private System.Windows.Forms.TabControl tcOpenRemoteDesktop;
         private gfiappframeworkex.PageHeaderEx pageHeaderOperations;
         private System.Windows.Forms.WebBrowser webBrowserRDCP;
@@ -555,7 +555,7 @@ namespace OpenRemoteDesktop
         private System.Windows.Forms.Label lblNewConnection;
         private System.Windows.Forms.Label lblPerformScanNow;
         private System.Windows.Forms.TabPage tabComputerList;
-        private GfiAppFramework.UI.BorderedPanel pnlComputers;
+        private LandetroAppFramework.UI.BorderedPanel pnlComputers;
         public System.Windows.Forms.ListView lvComputers;
         private System.Windows.Forms.ColumnHeader columnHeader1;
         private System.Windows.Forms.ColumnHeader columnHeader2;
@@ -563,7 +563,7 @@ namespace OpenRemoteDesktop
         private System.Windows.Forms.Label lblComputerListTitle;
         private System.Windows.Forms.ImageList imglstOperatingSystems;
         private System.Windows.Forms.ColumnHeader columnHeader4;
-        private GfiAppFramework.UI.ActionLinkLabel actionLinkLabelRemoteStatus;
+        private LandetroAppFramework.UI.ActionLinkLabel actionLinkLabelRemoteStatus;
         private System.Windows.Forms.ContextMenuStrip contextMenuStripRemoteDC;
         private System.Windows.Forms.ToolStripMenuItem newConnectionToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem disconnectAllToolStripMenuItem;

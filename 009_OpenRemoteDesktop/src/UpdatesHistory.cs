@@ -7,8 +7,8 @@ using System.Diagnostics;
 using System.Runtime.InteropServices;
 using System.Collections.Generic;
 
-using GfiAppFramework;
-using GfiAppFramework.UI;
+using LandetroAppFramework;
+using LandetroAppFramework.UI;
 
 using CRMIMODULELib;
 using System.IO;
@@ -79,8 +79,8 @@ namespace OpenRemoteDesktop
             NorveRio.GFILog.LogInfo("UpdatesHistory>>1");
 
             //load branding strings
-            g_strBrandingLongName = LoadBrandingLSAPI.LoadBrandingString(LoadBrandingLSAPI.BrandingStrConstants.IDS_BRANDING_APP_LONG_NAME);
-            g_strBrandingShortName = LoadBrandingLSAPI.LoadBrandingString(LoadBrandingLSAPI.BrandingStrConstants.IDS_BRANDING_APP_SHORT_NAME);
+            g_strBrandingLongName = LsapiDotnet.BrandingLsapi.LoadBrandingString(LsapiDotnet.BrandingLsapi.PRODUCTNAME_LONG);
+            g_strBrandingShortName = LsapiDotnet.BrandingLsapi.LoadBrandingString(LsapiDotnet.BrandingLsapi.PRODUCTNAME_SHORT);
 
             try
             {
@@ -245,9 +245,11 @@ namespace OpenRemoteDesktop
 
                 this.tcOpenRemoteDesktop.TabPages.Add(rdpTabPage);
 
-               rdpTabPage.Connect(mc);
-
+                // Selected first: the page makes its client when it is first shown, and Connect
+                // needs it.
                 this.tcOpenRemoteDesktop.SelectTab(rdpTabPage);  //Makes the added tab page active in the TabControl
+
+               rdpTabPage.Connect(mc);
 
                 //enable disconnect
                 this.commonTaskDisconnectAll.Enabled = true;

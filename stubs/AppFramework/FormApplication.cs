@@ -166,6 +166,7 @@ namespace LandetroAppFramework
 					page.Framework = this;
 					page.Dock = DockStyle.Fill;
 					page.Visible = false;
+					page.ReleaseParentlessWindow();
 					pageArea.Controls.Add(page);
 					pages.Add(page);
 					pageList.Items.Add(page);

@@ -51,6 +51,15 @@ namespace LandetroAppFramework.UI
 			set { navigationControl.Width = value; }
 		}
 
+		/// <summary>
+		/// A page that made its window before it had a parent shows nothing under Mono: the host
+		/// lets it make its window again in the page area.
+		/// </summary>
+		internal void ReleaseParentlessWindow()
+		{
+			if (IsHandleCreated && Parent == null) DestroyHandle();
+		}
+
 		public virtual object OnRequest(string senderId, string method, params object[] list)
 		{
 			return null;

@@ -13,6 +13,7 @@ namespace gfiappframeworkex
 			DescriptionFont = SystemFonts.DefaultFont;
 			TitleColor = SystemColors.ControlText;
 			ResizeRedraw = true;
+			SetStyle(ControlStyles.SupportsTransparentBackColor, true);
 		}
 
 		public Font TitleFont { get; set; }
