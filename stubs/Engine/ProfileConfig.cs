@@ -88,5 +88,13 @@ namespace CRMIMODULELib
 		{
 			description = profiles[current].GetAttribute("description");
 		}
+
+		/// <summary>A profile's element, or null.</summary>
+		internal static XmlElement Find(string name)
+		{
+			ProfileConfigClass all = new ProfileConfigClass();
+			all.ConnectToSnapshot("");
+			return all.profiles.Find(p => p.GetAttribute("name") == name);
+		}
 	}
 }

@@ -1,7 +1,8 @@
 // Stand-ins for the engine's credential and option configuration (CRMIMODULELib
 // ComputerProfileConfig, PasswordStorageConfig, OptionConfig, DbConfig). Computer profiles are in
 // Data\computerprofiles.xml (<computer name=""> with one element a section, one attribute a
-// value); options and the logon type are in the settings file. Stored passwords are kept
+// value); options and the logon type are in the settings file (a profile's options in
+// Data\profiles.xml). Stored passwords are kept
 // Base64-encoded, which PasswordStorageConfig.Get turns back into the password.
 using System;
 using System.Collections.Generic;
@@ -85,11 +86,18 @@ namespace CRMIMODULELib
 	{
 		void ConnectToSnapshot(string snapshot);
 		void DisconnectSnapshot();
+		void SetProfile(string profile, int flags);
 		void GetString(string name, out string value);
 	}
 
+	/// <summary>
+	/// The options: the global ones in the settings file, a profile's (after SetProfile) as
+	/// attributes of its element in Data\profiles.xml.
+	/// </summary>
 	public class OptionConfigClass : OptionConfig
 	{
+		XmlElement profile;
+
 		public void ConnectToSnapshot(string snapshot)
 		{
 		}
@@ -98,10 +106,15 @@ namespace CRMIMODULELib
 		{
 		}
 
+		public void SetProfile(string profile, int flags)
+		{
+			this.profile = ProfileConfigClass.Find(profile);
+		}
+
 		/// <summary>The option's value, or an empty string where it is not set.</summary>
 		public void GetString(string name, out string value)
 		{
-			value = ConfigStore.Read("OptionConfig", name, "");
+			value = profile != null ? profile.GetAttribute(name) : ConfigStore.Read("OptionConfig", name, "");
 		}
 	}
 

@@ -8,7 +8,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using NorveRio;
 using CommonUtils.Wizard;
-using CRMSystemTrayUtils;
 using CommonUtils;
 using Utils;
 using DotNetLib.Windows.Forms;

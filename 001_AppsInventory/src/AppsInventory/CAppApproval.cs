@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
-using GfiAppFramework;
+using LandetroAppFramework;
 using Utils;
 using CRMIMODULELib;
 using CommonUtils;
@@ -20,12 +20,12 @@ namespace AppsInventory
     /// listApps order must always match what the list view shows.
     /// </summary>
     [PagePartAttribute]
-    public class CAppApproval : GfiAppFramework.UI.PageControl
+    public class CAppApproval : LandetroAppFramework.UI.PageControl
     {
         private System.ComponentModel.IContainer components;
-        private GfiAppFramework.UI.ActionsNavigationPanel navActions;
+        private LandetroAppFramework.UI.ActionsNavigationPanel navActions;
         private System.Windows.Forms.Panel panelContentMain;
-        private GfiAppFramework.UI.ActionLinkLabel commonTaskNewScheduledScan;
+        private LandetroAppFramework.UI.ActionLinkLabel commonTaskNewScheduledScan;
         private System.Windows.Forms.ImageList imageListMain;
         private gfiappframeworkex.PageHeaderEx pageHeaderApplications;
         private System.Windows.Forms.Panel panelMoreInfo;
@@ -62,12 +62,12 @@ namespace AppsInventory
         /// row after it, and -1 restarts from the top.
         /// </summary>
         private int lastFindIndex = -1;
-        private GfiAppFramework.UI.ActionsNavigationPanel navCommonTasks;
-        private GfiAppFramework.UI.ActionLinkLabel actionRemove;
-        private GfiAppFramework.UI.ActionLinkLabel commonTaskAddApplication;
-        private GfiAppFramework.UI.ActionLinkLabel commonTaskGoToAutoUninstall;
-        private GfiAppFramework.UI_Controls.ActionsNavigationPanelEx navHelp;
-        private GfiAppFramework.UI.ActionLinkLabel helpAutoUninstallApplications;
+        private LandetroAppFramework.UI.ActionsNavigationPanel navCommonTasks;
+        private LandetroAppFramework.UI.ActionLinkLabel actionRemove;
+        private LandetroAppFramework.UI.ActionLinkLabel commonTaskAddApplication;
+        private LandetroAppFramework.UI.ActionLinkLabel commonTaskGoToAutoUninstall;
+        private LandetroAppFramework.UI_Controls.ActionsNavigationPanelEx navHelp;
+        private LandetroAppFramework.UI.ActionLinkLabel helpAutoUninstallApplications;
         private System.Windows.Forms.ContextMenuStrip contextMenuNode;
         private System.Windows.Forms.ToolStripMenuItem mniAddANewApplication;
         private System.Windows.Forms.ToolStripMenuItem mniValidateApplicationsForAutoUninstall;
@@ -75,13 +75,13 @@ namespace AppsInventory
         private System.Windows.Forms.Button btnFind;
         private System.Windows.Forms.TextBox textBoxFind;
         private System.Windows.Forms.Label lblFindApp;
-        private GfiAppFramework.UI.ActionLinkLabel actionConfigure;
+        private LandetroAppFramework.UI.ActionLinkLabel actionConfigure;
         private System.Windows.Forms.ContextMenuStrip contextMenuInventory;
         private System.Windows.Forms.ToolStripMenuItem mniAddApp;
         private System.Windows.Forms.ToolStripSeparator toolStripMenuItem1;
         private System.Windows.Forms.ToolStripMenuItem mniConfigureApp;
         private System.Windows.Forms.ToolStripMenuItem mniRemoveApp;
-        private GfiAppFramework.UI.ActionLinkLabel actionAppsInventory;
+        private LandetroAppFramework.UI.ActionLinkLabel actionAppsInventory;
 
         private ApplicationsConfig appsConfig = new ApplicationsConfigClass();
         private IgnoredApplicationsConfig ignoreConfig = new IgnoredApplicationsConfigClass();
@@ -108,9 +108,9 @@ namespace AppsInventory
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CAppApproval));
-            this.navActions = new GfiAppFramework.UI.ActionsNavigationPanel();
-            this.actionConfigure = new GfiAppFramework.UI.ActionLinkLabel();
-            this.actionRemove = new GfiAppFramework.UI.ActionLinkLabel();
+            this.navActions = new LandetroAppFramework.UI.ActionsNavigationPanel();
+            this.actionConfigure = new LandetroAppFramework.UI.ActionLinkLabel();
+            this.actionRemove = new LandetroAppFramework.UI.ActionLinkLabel();
             this.panelContentMain = new System.Windows.Forms.Panel();
             this.linkLblInfoValidation = new CommonUtils.AutoLinkLabel();
             this.btnConfigure = new System.Windows.Forms.Button();
@@ -133,14 +133,14 @@ namespace AppsInventory
             this.panelMoreInfo = new System.Windows.Forms.Panel();
             this.labelInfo = new System.Windows.Forms.Label();
             this.pictureBoxInfo = new System.Windows.Forms.PictureBox();
-            this.commonTaskNewScheduledScan = new GfiAppFramework.UI.ActionLinkLabel();
+            this.commonTaskNewScheduledScan = new LandetroAppFramework.UI.ActionLinkLabel();
             this.pageHeaderApplications = new gfiappframeworkex.PageHeaderEx();
-            this.navCommonTasks = new GfiAppFramework.UI.ActionsNavigationPanel();
-            this.commonTaskAddApplication = new GfiAppFramework.UI.ActionLinkLabel();
-            this.commonTaskGoToAutoUninstall = new GfiAppFramework.UI.ActionLinkLabel();
-            this.navHelp = new GfiAppFramework.UI_Controls.ActionsNavigationPanelEx();
-            this.actionAppsInventory = new GfiAppFramework.UI.ActionLinkLabel();
-            this.helpAutoUninstallApplications = new GfiAppFramework.UI.ActionLinkLabel();
+            this.navCommonTasks = new LandetroAppFramework.UI.ActionsNavigationPanel();
+            this.commonTaskAddApplication = new LandetroAppFramework.UI.ActionLinkLabel();
+            this.commonTaskGoToAutoUninstall = new LandetroAppFramework.UI.ActionLinkLabel();
+            this.navHelp = new LandetroAppFramework.UI_Controls.ActionsNavigationPanelEx();
+            this.actionAppsInventory = new LandetroAppFramework.UI.ActionLinkLabel();
+            this.helpAutoUninstallApplications = new LandetroAppFramework.UI.ActionLinkLabel();
             this.contextMenuNode = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.mniAddANewApplication = new System.Windows.Forms.ToolStripMenuItem();
             this.mniValidateApplicationsForAutoUninstall = new System.Windows.Forms.ToolStripMenuItem();

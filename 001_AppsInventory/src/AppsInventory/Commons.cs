@@ -28,6 +28,15 @@ namespace AppsInventory
         /// once.
         /// </summary>
         public static readonly string APP_DB_QUERY = @"SELECT [AppName], [AppVersion], [AppPublisher] FROM [AppsInstalled] GROUP BY  [AppsInstalled].[AppName], [AppsInstalled].[AppVersion], [AppsInstalled].[AppPublisher]";
+        /// <summary>
+        /// The profile operation that enumerates the installed applications.
+        /// </summary>
+        public static readonly string ENUM_INST_APPS = "EnumerateInstalledApps";
+        /// <summary>
+        /// The profile option whose value, other than "0", makes the profile's application list an
+        /// authorized list.
+        /// </summary>
+        public static readonly string APP_AUTH_OPT = "ListsAuthorizedApplications";
         public static readonly string MODULE_NAME = "AppsInventory";
         public static readonly string MODULE_ID = "idAppsInventory";
 

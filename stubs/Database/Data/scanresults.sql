@@ -10,3 +10,14 @@ CREATE TABLE IF NOT EXISTS [Vulnerabilities] (
   [Name] TEXT NOT NULL,
   [Level] INTEGER NOT NULL -- 1 high, 2 medium, 3 low
 );
+CREATE TABLE IF NOT EXISTS [Scan] (
+  [ScanID] INTEGER PRIMARY KEY,
+  [IP] TEXT NOT NULL,
+  [HostName] TEXT
+);
+CREATE TABLE IF NOT EXISTS [AppsInstalled] (
+  [ScanID] INTEGER NOT NULL REFERENCES [Scan]([ScanID]),
+  [AppName] TEXT NOT NULL,
+  [AppVersion] TEXT NOT NULL,
+  [AppPublisher] TEXT NOT NULL
+);

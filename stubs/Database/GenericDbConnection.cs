@@ -1,0 +1,33 @@
+// Stand-in for StatisticsUI.GenericDbConnection, the console's link to the scan-results
+// database: the SQLite database of this folder's stand-in, queried into data sets.
+using System;
+using System.Data;
+using System.IO;
+using Mono.Data.Sqlite;
+
+namespace StatisticsUI
+{
+	public class GenericDbConnection
+	{
+		SqliteConnection connection;
+
+		public void Connect()
+		{
+			string dir = Environment.GetEnvironmentVariable("LANDETRO_DATA") ?? Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data");
+			connection = ADODB.ScanResultsDatabase.Open("Data Source=" + Path.Combine(dir, "scanresults.db"));
+		}
+
+		public DataSet GetDataSet(string sql)
+		{
+			DataSet result = new DataSet();
+			using (SqliteDataAdapter adapter = new SqliteDataAdapter(sql, connection))
+				adapter.Fill(result);
+			return result;
+		}
+
+		public void Close()
+		{
+			connection.Close();
+		}
+	}
+}
