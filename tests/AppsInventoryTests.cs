@@ -1,0 +1,190 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using LandetroAppFramework.UI;
+using Mono.Data.Sqlite;
+using Xunit;
+
+public class AppsInventoryTests : IDisposable
+{
+	readonly string dataDir = TestEnvironment.TempDir("data");
+
+	/// <summary>Two scanned applications, and a profile entry that one of them matches.</summary>
+	public AppsInventoryTests()
+	{
+		foreach (string file in new[] { "profiles.xml", "settings.xml" })
+			File.Copy(Path.Combine(TestEnvironment.BinDir, "Data", file), Path.Combine(dataDir, file));
+		File.WriteAllText(Path.Combine(dataDir, "applications.xml"), "<applications><application name=\"Bad Game\" version=\"\" publisher=\"\" profile=\"Full Scan\" /></applications>");
+		Environment.SetEnvironmentVariable("LANDETRO_DATA", dataDir);
+		using (SqliteConnection db = ADODB.ScanResultsDatabase.Open("Data Source=" + Path.Combine(dataDir, "scanresults.db")))
+		using (SqliteCommand insert = new SqliteCommand("INSERT INTO Scan VALUES (1, '127.0.0.5', 'HOSTA');" +
+			"INSERT INTO AppsInstalled VALUES (1, 'Editor', '1.0', 'Acme'), (1, 'Bad Game', '2.1', 'Toys');", db))
+			insert.ExecuteNonQuery();
+		RecordingPage.Requests.Clear();
+	}
+
+	public void Dispose()
+	{
+		Environment.SetEnvironmentVariable("LANDETRO_DATA", null);
+		Directory.Delete(dataDir, true);
+	}
+
+	static T Field<T>(object owner, string name)
+	{
+		return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
+	}
+
+	static void WithPage(Action<PageControl> action)
+	{
+		ManagementConsole.ConsoleFramework console = TestEnvironment.HostWith("idAppsInventory", "idAutoUninstallValidation", "Security.Tests.exe", "RecordingPage");
+		console.PageListPath = TestEnvironment.PageList("idAppsInventory", "AppsInventory.dll", "AppsInventory.CAppApproval", "idAutoUninstallValidation", "Security.Tests.exe", "RecordingPage");
+		TestEnvironment.RunUntilIdle(console, () => action(console.Pages[0]));
+	}
+
+	static string[] Rows(PageControl page)
+	{
+		CommonUtils.VirtualListView list = Field<CommonUtils.VirtualListView>(page, "listViewApps");
+		return Enumerable.Range(0, list.VirtualListSize).Select(i =>
+		{
+			string name, unauthorized;
+			Invoke(page, "listViewApps_QueryItemText", i, 0, out name);
+			Invoke(page, "listViewApps_QueryItemText", i, 3, out unauthorized);
+			return name + ": " + unauthorized;
+		}).ToArray();
+	}
+
+	static void Invoke(object page, string method, int item, int subItem, out string text)
+	{
+		object[] args = { item, subItem, null };
+		page.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, args);
+		text = (string)args[2];
+	}
+
+	[Fact]
+	public void ListMergesScannedApplicationsWithTheProfilesEntries()
+	{
+		string[] rows = null;
+		WithPage(page => rows = Rows(page));
+
+		Assert.Equal(new[] { "Bad Game: Full Scan", "Bad Game: Full Scan", "Editor: (none)" }, rows);
+	}
+
+	[Fact]
+	public void AddWizardNeedsANameAndAddsTheEntryToTheCheckedProfiles()
+	{
+		string[] rows = null;
+		bool keptOnNamePage = false;
+		WithPage(page =>
+		{
+			EventHandler onIdle = null;
+			onIdle = delegate
+			{
+				Form wizard = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "AppInventoryWizard");
+				if (wizard == null) return;
+				Application.Idle -= onIdle;
+				CommonUtils.Wizard.Wizard steps = Field<CommonUtils.Wizard.Wizard>(wizard, "wizardAddApp");
+				steps.Next();
+				EventHandler answer = null;
+				answer = delegate
+				{
+					Form message = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f != wizard);
+					if (message == null) return;
+					Application.Idle -= answer;
+					message.DialogResult = DialogResult.OK;
+				};
+				Application.Idle += answer;
+				steps.Next();
+				keptOnNamePage = steps.Page == Field<Control>(wizard, "wizardPage2");
+				Field<TextBox>(wizard, "textBoxAppName").Text = "Editor";
+				steps.Next();
+				Field<CheckedListBox>(wizard, "ckListUnauthorized").SetItemChecked(0, true);
+				steps.Next();
+				steps.Next();
+				steps.Next();
+			};
+			Application.Idle += onIdle;
+			TestEnvironment.Click(page, "btnAdd_Click");
+			rows = Rows(page);
+		});
+
+		Assert.True(keptOnNamePage);
+		Assert.Contains("Editor: Full Scan", rows);
+		Assert.Contains("<application name=\"Editor\" version=\"\" publisher=\"\" profile=\"Full Scan\" />", File.ReadAllText(Path.Combine(dataDir, "applications.xml")));
+		Assert.Contains(RecordingPage.Requests, r => (string)r[2] == "Refresh");
+	}
+
+	/// <summary>Answers the modal dialogs that open next, one answer each, in order.</summary>
+	static void AnswerDialogs(params DialogResult[] answers)
+	{
+		int next = 0;
+		EventHandler onIdle = null;
+		onIdle = delegate
+		{
+			Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.DialogResult == DialogResult.None);
+			if (dialog == null) return;
+			dialog.DialogResult = answers[next++];
+			if (next == answers.Length) Application.Idle -= onIdle;
+		};
+		Application.Idle += onIdle;
+	}
+
+	[Fact]
+	public void FindSelectsTheNextMatchWrapsAroundAndSaysWhenNothingMatches()
+	{
+		WithPage(page =>
+		{
+			CommonUtils.VirtualListView list = Field<CommonUtils.VirtualListView>(page, "listViewApps");
+			Field<TextBox>(page, "textBoxFind").Text = "game";
+			int[] found = new int[3];
+			for (int i = 0; i < 3; i++)
+			{
+				TestEnvironment.Click(page, "btnFind_Click");
+				found[i] = list.GetNextSelectedItem(-1);
+			}
+			Assert.Equal(new[] { 0, 1, 0 }, found);
+			Assert.Equal("Find Next", Field<Button>(page, "btnFind").Text);
+
+			Field<TextBox>(page, "textBoxFind").Text = "nothing like it";
+			AnswerDialogs(DialogResult.OK);
+			TestEnvironment.Click(page, "btnFind_Click");
+			Assert.Equal(-1, Field<int>(page, "lastFindIndex"));
+			Assert.Equal("Go", Field<Button>(page, "btnFind").Text);
+		});
+	}
+
+	[Fact]
+	public void RemoveAsksShowsTheAffectedApplicationsAndDeletesTheEntry()
+	{
+		string[] rows = null;
+		WithPage(page =>
+		{
+			Field<CommonUtils.VirtualListView>(page, "listViewApps").SelectItem(0, true);
+			AnswerDialogs(DialogResult.Yes, DialogResult.OK);
+			TestEnvironment.Click(page, "btnRemove_Click");
+			rows = Rows(page);
+		});
+
+		Assert.Equal(new[] { "Bad Game: (none)", "Editor: (none)" }, rows);
+		Assert.DoesNotContain("Bad Game", File.ReadAllText(Path.Combine(dataDir, "applications.xml")));
+		Assert.Contains(RecordingPage.Requests, r => (string)r[2] == "Refresh");
+	}
+
+	[Fact]
+	public void RefreshReloadsTheListAndTheLinkOpensTheValidationPage()
+	{
+		string[] rows = null;
+		WithPage(page =>
+		{
+			File.WriteAllText(Path.Combine(dataDir, "applications.xml"), "<applications><application name=\"Editor\" version=\"1.0\" publisher=\"Acme\" profile=\"Software Audit\" /></applications>");
+			page.Framework.SendRequest("idRemediation", "idAppsInventory", "from framework", false, "<call method=\"Refresh\"/>");
+			rows = Rows(page);
+			TestEnvironment.Click(page, "linkLblInfoValidation_LinkClicked");
+		});
+
+		Assert.Equal(new[] { "Editor: Software Audit", "Bad Game: (none)" }, rows);
+		object[] request = Assert.Single(RecordingPage.Requests);
+		Assert.Equal(new object[] { "idAutoUninstallValidation", "idAppsInventory", "NOT_USED" }, new[] { request[0], request[1], request[2] });
+	}
+}
