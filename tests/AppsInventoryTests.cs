@@ -38,8 +38,7 @@ public class AppsInventoryTests : IDisposable
 
 	static void WithPage(Action<PageControl> action)
 	{
-		ManagementConsole.ConsoleFramework console = TestEnvironment.HostWith("idAppsInventory", "idAutoUninstallValidation", "Security.Tests.exe", "RecordingPage");
-		console.PageListPath = TestEnvironment.PageList("idAppsInventory", "AppsInventory.dll", "AppsInventory.CAppApproval", "idAutoUninstallValidation", "Security.Tests.exe", "RecordingPage");
+		ManagementConsole.ConsoleFramework console = TestEnvironment.HostWith("idAppsInventory", "AppsInventory.dll", "AppsInventory.CAppApproval", "idAutoUninstallValidation", "Security.Tests.exe", "RecordingPage");
 		TestEnvironment.RunUntilIdle(console, () => action(console.Pages[0]));
 	}
 

@@ -37,8 +37,7 @@ public class GenInfoTests : IDisposable
 	/// <summary>Runs a console whose first page is a GenInfo page with the given id and calls the action on it.</summary>
 	static void WithPage(string id, string recorderId, Action<PageControl> action)
 	{
-		ManagementConsole.ConsoleFramework console = TestEnvironment.HostWith(id, recorderId, "Security.Tests.exe", "RecordingPage");
-		console.PageListPath = TestEnvironment.PageList(id, "geninfo.dll", "geninfo.GenInfo", recorderId, "Security.Tests.exe", "RecordingPage");
+		ManagementConsole.ConsoleFramework console = TestEnvironment.HostWith(id, "geninfo.dll", "geninfo.GenInfo", recorderId, "Security.Tests.exe", "RecordingPage");
 		TestEnvironment.RunUntilIdle(console, () => action(console.Pages[0]));
 	}
 

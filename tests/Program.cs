@@ -28,7 +28,7 @@ static class Program
 	/// </summary>
 	static int ExecutiveReport(int session)
 	{
-		ManagementConsole.ConsoleFramework console = TestEnvironment.HostWith("idRecorder", "ExecutiveReport_NetworkVulnerabilitySummary", "ExecutiveReportsUI.dll", "ExecutiveReportsUI.MainForm");
+		ManagementConsole.ConsoleFramework console = TestEnvironment.HostWith("idRecorder", "Security.Tests.exe", "RecordingPage", "ExecutiveReport_NetworkVulnerabilitySummary", "ExecutiveReportsUI.dll", "ExecutiveReportsUI.MainForm");
 		TestEnvironment.RunUntilIdle(console, delegate
 		{
 			Control page = console.Pages[1];
@@ -74,7 +74,7 @@ static class Program
 				else request.Response.Close();
 			}) { IsBackground = true }.Start();
 
-			ManagementConsole.ConsoleFramework console = TestEnvironment.HostWith("idAnalyzeUI", "idReportPack", "ReportPackUI.dll", "ReportPackUI.MainForm");
+			ManagementConsole.ConsoleFramework console = TestEnvironment.HostWith("idAnalyzeUI", "Security.Tests.exe", "RecordingPage", "idReportPack", "ReportPackUI.dll", "ReportPackUI.MainForm");
 			TestEnvironment.RunUntilIdle(console, delegate
 			{
 				object page = console.Pages[1];

@@ -41,8 +41,7 @@ public class RemoteDesktopTests : IDisposable
 
 	static void WithPage(Action<UpdatesHistory, TabControl> action)
 	{
-		ManagementConsole.ConsoleFramework console = TestEnvironment.HostWith("idRemoteDesktopConnections", "StartScanUI", "Security.Tests.exe", "RecordingPage");
-		console.PageListPath = TestEnvironment.PageList("idRemoteDesktopConnections", "OpenRemoteDesktop.dll", "OpenRemoteDesktop.UpdatesHistory", "StartScanUI", "Security.Tests.exe", "RecordingPage");
+		ManagementConsole.ConsoleFramework console = TestEnvironment.HostWith("idRemoteDesktopConnections", "OpenRemoteDesktop.dll", "OpenRemoteDesktop.UpdatesHistory", "StartScanUI", "Security.Tests.exe", "RecordingPage");
 		TestEnvironment.RunUntilIdle(console, () => action((UpdatesHistory)console.Pages[0], Field<TabControl>(console.Pages[0], "tcOpenRemoteDesktop")));
 	}
 

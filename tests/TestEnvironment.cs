@@ -92,11 +92,11 @@ static class TestEnvironment
 		return path;
 	}
 
-	/// <summary>A console with a recording page and the page under test.</summary>
-	public static ManagementConsole.ConsoleFramework HostWith(string recorderId, string pageId, string assembly, string pageClass)
+	/// <summary>A console with the pages (id, assembly, class) given.</summary>
+	public static ManagementConsole.ConsoleFramework HostWith(params string[] pages)
 	{
 		ManagementConsole.ConsoleFramework console = new ManagementConsole.ConsoleFramework();
-		console.PageListPath = PageList(recorderId, "Security.Tests.exe", "RecordingPage", pageId, assembly, pageClass);
+		console.PageListPath = PageList(pages);
 		return console;
 	}
 
