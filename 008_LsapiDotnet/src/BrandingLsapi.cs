@@ -133,6 +133,21 @@ namespace LsapiDotnet
 		/// Product name for Full edition
 		/// </summary>
 		public const int PRODUCTNAME_FULL_EDITION = 30;
+
+		/// <summary>
+		/// Other names of the branding string IDs
+		/// </summary>
+		public static class BrandingInfo
+		{
+			/// <summary>
+			/// Company name (long)
+			/// </summary>
+			public const int BRI_COMPANY_NAME = COMPANYNAME_LONG;
+			/// <summary>
+			/// Product name (long)
+			/// </summary>
+			public const int BRI_SOLUTION_NAME = PRODUCTNAME_LONG;
+		}
 		#endregion
 		#region WinAPI function
 		/// <summary>

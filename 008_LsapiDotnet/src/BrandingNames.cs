@@ -32,4 +32,14 @@ namespace LsapiDotnet
 		/// </summary>
 		public const int prodVersion = BrandingLsapi.PRODUCTNAME_MINORVER;
 	}
+
+	/// <summary>
+	/// Branding strings that make up the product's caption, "name major.minor".
+	/// </summary>
+	public static class Brandings_t
+	{
+		public const int BRAND_MAJORPRODUCTNAME = BrandingLsapi.PRODUCTNAME_LONG;
+		public const int BRAND_MAJORVERSION = BrandingLsapi.PRODUCTNAME_MAJORVER;
+		public const int BRAND_MINOR_VERSION = BrandingLsapi.PRODUCTNAME_MINORVER;
+	}
 }

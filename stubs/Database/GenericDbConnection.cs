@@ -25,6 +25,15 @@ namespace StatisticsUI
 			return result;
 		}
 
+		/// <summary>
+		/// The database is a file database, as the Access one is: the query in its Access form is
+		/// run; the SQL Server form is for a server database.
+		/// </summary>
+		public DataSet GetDataSet(string accessQuery, string sqlServerQuery)
+		{
+			return GetDataSet(accessQuery);
+		}
+
 		public void Close()
 		{
 			connection.Close();

@@ -15,7 +15,7 @@ namespace CRMIMODULELib
 		inoExact = 0
 	}
 
-	public interface ApplicationsConfig
+	public interface IApplicationsConfig
 	{
 		void ConnectToSnapshot(string snapshot);
 		void DisconnectSnapshot();
@@ -32,7 +32,7 @@ namespace CRMIMODULELib
 		int ExistsApplication(string profile, string name, string version, string publisher, int includesOption);
 	}
 
-	public class ApplicationsConfigClass : ApplicationsConfig
+	public class ApplicationsConfig : IApplicationsConfig
 	{
 		static string FilePath { get { return Path.Combine(ConfigStore.DataDir, "applications.xml"); } }
 
@@ -138,6 +138,10 @@ namespace CRMIMODULELib
 					found.Add(entry);
 			return found;
 		}
+	}
+
+	public class ApplicationsConfigClass : ApplicationsConfig
+	{
 	}
 
 	public interface IgnoredApplicationsConfig

@@ -6,11 +6,9 @@ using System.Windows.Forms;
 using Utils;
 using CommonUtils;
 using NorveRio;
-using LANDETROAppFrameWork;
 using StatisticsUI;
 
 using CRMIMODULELib;
-using LSAPIDOTNETLib;
 
 namespace AutoUninstallValidation
 {

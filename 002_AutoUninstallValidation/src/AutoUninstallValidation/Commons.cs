@@ -13,7 +13,14 @@ namespace AutoUninstallValidation
 
         vsFailed,
         vsPending,
-        vsValidated
+        vsValidated,
+
+        // Positions in the scheduled-scans dialog's own image list.
+        saStateEnabled = 0,
+        saStateDisabled = 1,
+        saGreenCircle = 2,
+        saCriteriaIsAscending = 3,
+        saCriteriaIsDescending = 4
     }
     public enum ValidationStaus
     {
@@ -57,8 +64,8 @@ namespace AutoUninstallValidation
                                 LsapiDotnet.Brandings_t.BRAND_MINOR_VERSION);
 
         public static readonly string MOD_COMM_XML = "<module name=\"{0}\" ID=\"1\">"+
-                                                        "<call caller=\"{0}\" module=\"{1}\" run_in_background=\"0\" method=\"{2}\" broadcast=\"0\"></call>"+
-                                                        "{3}</module>";
+                                                        "<call caller=\"{0}\" module=\"{1}\" run_in_background=\"0\" method=\"{2}\" broadcast=\"0\">{3}</call>"+
+                                                        "</module>";
 
         public static readonly string MOD_COMM_XML_RDParams = "<params>" +
                                                     "<param name=\"ServerName\" ID=\"1\" value=\"{0}\"/>" +

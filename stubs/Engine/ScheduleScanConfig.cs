@@ -1,0 +1,68 @@
+// Stand-in for the engine's scheduled scans (CRMIMODULELib ScheduleScanConfig): each scan's target
+// and id, and its values (profile, enabled, autouninstall_applications and the description), kept
+// as attributes of <scan> in Data\schedulescans.xml.
+using System.Collections.Generic;
+using System.IO;
+using System.Xml;
+
+namespace CRMIMODULELib
+{
+	public interface IScheduleScanConfig
+	{
+		void GetFirst(out string target, out uint id);
+		void GetNext(out string target, out uint id);
+		void GetComputerValue(uint id, string name, ref string value);
+		void GetDataValue(uint id, string section, string name, out string value);
+	}
+
+	public class ScheduleScanConfig : IScheduleScanConfig
+	{
+		readonly List<XmlElement> scans = new List<XmlElement>();
+		int current = -1;
+
+		public ScheduleScanConfig()
+		{
+			string path = Path.Combine(ConfigStore.DataDir, "schedulescans.xml");
+			if (!File.Exists(path)) return;
+			XmlDocument doc = new XmlDocument();
+			doc.Load(path);
+			foreach (XmlElement scan in doc.SelectNodes("/schedulescans/scan")) scans.Add(scan);
+		}
+
+		/// <summary>The first scan's target and id; a null target where there is none.</summary>
+		public void GetFirst(out string target, out uint id)
+		{
+			current = -1;
+			GetNext(out target, out id);
+		}
+
+		public void GetNext(out string target, out uint id)
+		{
+			current++;
+			target = current < scans.Count ? scans[current].GetAttribute("target") : null;
+			id = current < scans.Count ? uint.Parse(scans[current].GetAttribute("id")) : 0;
+		}
+
+		XmlElement Scan(uint id)
+		{
+			return scans.Find(s => s.GetAttribute("id") == id.ToString());
+		}
+
+		public void GetComputerValue(uint id, string name, ref string value)
+		{
+			XmlElement scan = Scan(id);
+			value = scan == null ? "" : scan.GetAttribute(name);
+		}
+
+		/// <summary>A value of the scan's data; the description is its "Description" text.</summary>
+		public void GetDataValue(uint id, string section, string name, out string value)
+		{
+			XmlElement scan = Scan(id);
+			value = scan == null ? "" : scan.GetAttribute(section.ToLower());
+		}
+	}
+
+	public class ScheduleScanConfigClass : ScheduleScanConfig
+	{
+	}
+}
