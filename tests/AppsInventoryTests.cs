@@ -1,10 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using LandetroAppFramework.UI;
-using Mono.Data.Sqlite;
 using Xunit;
 
 public class AppsInventoryTests : IDisposable
@@ -14,14 +14,7 @@ public class AppsInventoryTests : IDisposable
 	/// <summary>Two scanned applications, and a profile entry that one of them matches.</summary>
 	public AppsInventoryTests()
 	{
-		foreach (string file in new[] { "profiles.xml", "settings.xml" })
-			File.Copy(Path.Combine(TestEnvironment.BinDir, "Data", file), Path.Combine(dataDir, file));
-		File.WriteAllText(Path.Combine(dataDir, "applications.xml"), "<applications><application name=\"Bad Game\" version=\"\" publisher=\"\" profile=\"Full Scan\" /></applications>");
-		Environment.SetEnvironmentVariable("LANDETRO_DATA", dataDir);
-		using (SqliteConnection db = ADODB.ScanResultsDatabase.Open("Data Source=" + Path.Combine(dataDir, "scanresults.db")))
-		using (SqliteCommand insert = new SqliteCommand("INSERT INTO Scan VALUES (1, '127.0.0.5', 'HOSTA');" +
-			"INSERT INTO AppsInstalled VALUES (1, 'Editor', '1.0', 'Acme'), (1, 'Bad Game', '2.1', 'Toys');", db))
-			insert.ExecuteNonQuery();
+		TestEnvironment.UseInventoryData(dataDir, "<application name=\"Bad Game\" version=\"\" publisher=\"\" profile=\"Full Scan\" />");
 		RecordingPage.Requests.Clear();
 	}
 
@@ -36,9 +29,9 @@ public class AppsInventoryTests : IDisposable
 		return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
 	}
 
-	static void WithPage(Action<PageControl> action)
+	static void WithPage(Action<PageControl> action, string validationAssembly = "Security.Tests.exe", string validationClass = "RecordingPage")
 	{
-		ManagementConsole.ConsoleFramework console = TestEnvironment.HostWith("idAppsInventory", "AppsInventory.dll", "AppsInventory.CAppApproval", "idAutoUninstallValidation", "Security.Tests.exe", "RecordingPage");
+		ManagementConsole.ConsoleFramework console = TestEnvironment.HostWith("idAppsInventory", "AppsInventory.dll", "AppsInventory.CAppApproval", "idAutoUninstallValidation", validationAssembly, validationClass);
 		TestEnvironment.RunUntilIdle(console, () => action(console.Pages[0]));
 	}
 
@@ -71,9 +64,9 @@ public class AppsInventoryTests : IDisposable
 	}
 
 	[Fact]
-	public void AddWizardNeedsANameAndAddsTheEntryToTheCheckedProfiles()
+	public void AddWizardNeedsANameAndAddsTheEntryThatTheValidationPageLists()
 	{
-		string[] rows = null;
+		string[] rows = null, validationRows = null;
 		bool keptOnNamePage = false;
 		WithPage(page =>
 		{
@@ -106,12 +99,20 @@ public class AppsInventoryTests : IDisposable
 			Application.Idle += onIdle;
 			TestEnvironment.Click(page, "btnAdd_Click");
 			rows = Rows(page);
-		});
+			PageControl validation = ((IList<PageControl>)page.Framework.GetType().GetProperty("Pages").GetValue(page.Framework))[1];
+			CommonUtils.VirtualListView list = Field<CommonUtils.VirtualListView>(validation, "listViewApps");
+			validationRows = Enumerable.Range(0, list.VirtualListSize).Select(i =>
+			{
+				string name;
+				Invoke(validation, "listViewApps_QueryItemText", i, 1, out name);
+				return name;
+			}).ToArray();
+		}, "AutoUninstallValidation.dll", "AutoUninstallValidation.AppsValidation");
 
 		Assert.True(keptOnNamePage);
 		Assert.Contains("Editor: Full Scan", rows);
 		Assert.Contains("<application name=\"Editor\" version=\"\" publisher=\"\" profile=\"Full Scan\" />", File.ReadAllText(Path.Combine(dataDir, "applications.xml")));
-		Assert.Contains(RecordingPage.Requests, r => (string)r[2] == "Refresh");
+		Assert.Equal(new[] { "Bad Game", "Editor" }, validationRows.OrderBy(n => n));
 	}
 
 	/// <summary>Answers the modal dialogs that open next, one answer each, in order.</summary>

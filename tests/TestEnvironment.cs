@@ -92,6 +92,22 @@ static class TestEnvironment
 		return path;
 	}
 
+	/// <summary>
+	/// A data folder with the shipped profiles and settings, the profiles' application entries
+	/// given, and a scanned computer with two applications, Editor 1.0 and Bad Game 2.1.
+	/// </summary>
+	public static void UseInventoryData(string dataDir, string applications)
+	{
+		foreach (string file in new[] { "profiles.xml", "settings.xml", "helptopics.xml" })
+			File.Copy(Path.Combine(BinDir, "Data", file), Path.Combine(dataDir, file));
+		File.WriteAllText(Path.Combine(dataDir, "applications.xml"), "<applications>" + applications + "</applications>");
+		Environment.SetEnvironmentVariable("LANDETRO_DATA", dataDir);
+		using (Mono.Data.Sqlite.SqliteConnection db = ADODB.ScanResultsDatabase.Open("Data Source=" + Path.Combine(dataDir, "scanresults.db")))
+		using (Mono.Data.Sqlite.SqliteCommand insert = new Mono.Data.Sqlite.SqliteCommand("INSERT INTO Scan VALUES (1, '127.0.0.5', 'HOSTA');" +
+			"INSERT INTO AppsInstalled VALUES (1, 'Editor', '1.0', 'Acme'), (1, 'Bad Game', '2.1', 'Toys');", db))
+			insert.ExecuteNonQuery();
+	}
+
 	/// <summary>A console with the pages (id, assembly, class) given.</summary>
 	public static ManagementConsole.ConsoleFramework HostWith(params string[] pages)
 	{
