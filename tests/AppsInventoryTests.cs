@@ -187,4 +187,84 @@ public class AppsInventoryTests : IDisposable
 		object[] request = Assert.Single(RecordingPage.Requests);
 		Assert.Equal(new object[] { "idAutoUninstallValidation", "idAppsInventory", "NOT_USED" }, new[] { request[0], request[1], request[2] });
 	}
+
+	[Fact]
+	public void ConfigureRefusesInheritedProfilesAndWritesTheCheckedOnes()
+	{
+		string[] rows = null;
+		bool inheritedKept = false, nextOnStart = true;
+		// Bad Game 2.1 has an entry of its own and one inherited from the entry that matches any
+		// version.
+		File.WriteAllText(Path.Combine(dataDir, "applications.xml"), "<applications><application name=\"Bad Game\" version=\"\" publisher=\"\" profile=\"Full Scan\" />" +
+			"<application name=\"Bad Game\" version=\"2.1\" publisher=\"Toys\" profile=\"Software Audit\" /></applications>");
+		WithPage(page =>
+		{
+			EventHandler onIdle = null;
+			onIdle = delegate
+			{
+				Form wizard = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "ConfigureAppWizard" && f.Visible);
+				if (wizard == null) return;
+				Application.Idle -= onIdle;
+				CommonUtils.Wizard.Wizard steps = Field<CommonUtils.Wizard.Wizard>(wizard, "wizardAddApp");
+				CheckedListBox profiles = Field<CheckedListBox>(wizard, "ckListUnauthorized");
+				nextOnStart = steps.btnNext.Enabled;
+				profiles.SetItemChecked(profiles.Items.IndexOf("Software Audit"), true);
+				steps.Next();
+				steps.Next();
+			};
+			Application.Idle += onIdle;
+			TestEnvironment.Click(page, "ConfigureApp", 2);
+			rows = Rows(page);
+
+			EventHandler onInherited = null;
+			onInherited = delegate
+			{
+				Form wizard = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "ConfigureAppWizard" && f.Visible);
+				if (wizard == null) return;
+				Application.Idle -= onInherited;
+				CheckedListBox profiles = Field<CheckedListBox>(wizard, "ckListUnauthorized");
+				int inherited = profiles.Items.Cast<string>().ToList().FindIndex(p => p.StartsWith("Full Scan ("));
+				if (inherited < 0)
+				{
+					wizard.DialogResult = DialogResult.Cancel;
+					return;
+				}
+				AnswerDialogs(DialogResult.OK);
+				bool before = profiles.GetItemChecked(inherited);
+				profiles.SetItemChecked(inherited, !before);
+				inheritedKept = profiles.GetItemChecked(inherited) == before;
+				wizard.DialogResult = DialogResult.Cancel;
+			};
+			Application.Idle += onInherited;
+			TestEnvironment.Click(page, "ConfigureApp", 1);
+		});
+
+		Assert.False(nextOnStart);
+		Assert.Contains("Editor: Software Audit", rows);
+		Assert.Contains("<application name=\"Editor\" version=\"1.0\" publisher=\"Acme\" profile=\"Software Audit\" />", File.ReadAllText(Path.Combine(dataDir, "applications.xml")));
+		Assert.True(inheritedKept);
+	}
+
+	[Fact]
+	public void SortKeepsProfileRowsFirstAndHelpOpensItsTopic()
+	{
+		string logDir = TestEnvironment.TempDir("log");
+		Environment.SetEnvironmentVariable("LANDETRO_LOGDIR", logDir);
+		string[] ascending = null, descending = null;
+		WithPage(page =>
+		{
+			TestEnvironment.Click(page, "listViewApps_ColumnClick", new ColumnClickEventArgs(2));
+			ascending = Rows(page);
+			TestEnvironment.Click(page, "listViewApps_ColumnClick", new ColumnClickEventArgs(2));
+			descending = Rows(page);
+			TestEnvironment.Click(page, "helpAutoUninstallApplications_LinkClicked");
+		});
+		string help = File.ReadAllText(Path.Combine(logDir, "hhctrl.log"));
+		Environment.SetEnvironmentVariable("LANDETRO_LOGDIR", null);
+		Directory.Delete(logDir, true);
+
+		Assert.Equal(new[] { "Bad Game: Full Scan", "Editor: (none)", "Bad Game: Full Scan" }, ascending);
+		Assert.Equal(new[] { "Bad Game: Full Scan", "Bad Game: Full Scan", "Editor: (none)" }, descending);
+		Assert.Equal("lnss.chm|autouninstall_stepa.htm\n", help);
+	}
 }

@@ -122,6 +122,12 @@ static class TestEnvironment
 		page.GetType().GetMethod(handler, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(page, new object[] { null, e });
 	}
 
+	/// <summary>Calls a page's method that takes a row, as its handlers do for the selected row.</summary>
+	public static void Click(object page, string method, int row)
+	{
+		page.GetType().GetMethod(method, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(page, new object[] { row });
+	}
+
 	/// <summary>Runs the host until its window is idle, calls the action there, then closes the window.</summary>
 	public static void RunUntilIdle<T>(FormApplication<T> host, Action action) where T : IProductInformation, new()
 	{

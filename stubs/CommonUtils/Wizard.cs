@@ -99,10 +99,12 @@ namespace CommonUtils.Wizard
 				Pages[i].Dock = DockStyle.Fill;
 				Pages[i].Visible = i == index;
 			}
+			// Next comes back on with each page after the first (the form may have turned it off
+			// as it loaded).
+			if (current >= 0) btnNext.Enabled = true;
 			current = index;
 			Pages[index].BringToFront();
 			btnBack.Enabled = index > 0;
-			btnNext.Enabled = true;
 			btnNext.Text = index == Pages.Count - 1 || Pages[index].IsFinishPage ? "&Finish" : "&Next >";
 		}
 
