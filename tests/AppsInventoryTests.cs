@@ -248,20 +248,15 @@ public class AppsInventoryTests : IDisposable
 	[Fact]
 	public void SortKeepsProfileRowsFirstAndHelpOpensItsTopic()
 	{
-		string logDir = TestEnvironment.TempDir("log");
-		Environment.SetEnvironmentVariable("LANDETRO_LOGDIR", logDir);
 		string[] ascending = null, descending = null;
-		WithPage(page =>
+		string help = TestEnvironment.HelpOpenedBy(() => WithPage(page =>
 		{
 			TestEnvironment.Click(page, "listViewApps_ColumnClick", new ColumnClickEventArgs(2));
 			ascending = Rows(page);
 			TestEnvironment.Click(page, "listViewApps_ColumnClick", new ColumnClickEventArgs(2));
 			descending = Rows(page);
 			TestEnvironment.Click(page, "helpAutoUninstallApplications_LinkClicked");
-		});
-		string help = File.ReadAllText(Path.Combine(logDir, "hhctrl.log"));
-		Environment.SetEnvironmentVariable("LANDETRO_LOGDIR", null);
-		Directory.Delete(logDir, true);
+		}));
 
 		Assert.Equal(new[] { "Bad Game: Full Scan", "Editor: (none)", "Bad Game: Full Scan" }, ascending);
 		Assert.Equal(new[] { "Bad Game: Full Scan", "Bad Game: Full Scan", "Editor: (none)" }, descending);

@@ -150,22 +150,17 @@ public class AutoUninstallValidationTests : IDisposable
 	[Fact]
 	public void ListSortsByTheClickedColumnAndHelpOpensItsTopic()
 	{
-		string logDir = TestEnvironment.TempDir("log");
-		Environment.SetEnvironmentVariable("LANDETRO_LOGDIR", logDir);
 		File.WriteAllText(Path.Combine(dataDir, "applications.xml"), "<applications><application name=\"Bad Game\" version=\"\" publisher=\"\" profile=\"Full Scan\" />" +
 			"<application name=\"Editor\" version=\"\" publisher=\"\" profile=\"Full Scan\" /></applications>");
 		string[] first = null, second = null;
-		WithPages(page =>
+		string help = TestEnvironment.HelpOpenedBy(() => WithPages(page =>
 		{
 			TestEnvironment.Click(page, "listViewApps_ColumnClick", new ColumnClickEventArgs(1));
 			first = Rows(page);
 			TestEnvironment.Click(page, "listViewApps_ColumnClick", new ColumnClickEventArgs(1));
 			second = Rows(page);
 			TestEnvironment.Click(page, "helpValidateApplications_TopicID_LinkClicked");
-		});
-		string help = File.ReadAllText(Path.Combine(logDir, "hhctrl.log"));
-		Environment.SetEnvironmentVariable("LANDETRO_LOGDIR", null);
-		Directory.Delete(logDir, true);
+		}));
 
 		Assert.Equal(Enumerable.Reverse(first), second);
 		Assert.Equal(new[] { "Bad Game", "Editor" }, first.Concat(second).Select(r => r.Split('|')[1].Trim()).Distinct().OrderBy(n => n));

@@ -108,6 +108,24 @@ static class TestEnvironment
 			insert.ExecuteNonQuery();
 	}
 
+	/// <summary>Runs the action with a log folder of its own and returns the help topics it opened.</summary>
+	public static string HelpOpenedBy(Action action)
+	{
+		string logDir = TempDir("log");
+		Environment.SetEnvironmentVariable("LANDETRO_LOGDIR", logDir);
+		try
+		{
+			action();
+			string log = Path.Combine(logDir, "hhctrl.log");
+			return File.Exists(log) ? File.ReadAllText(log) : "";
+		}
+		finally
+		{
+			Environment.SetEnvironmentVariable("LANDETRO_LOGDIR", null);
+			Directory.Delete(logDir, true);
+		}
+	}
+
 	/// <summary>A console with the pages (id, assembly, class) given.</summary>
 	public static ManagementConsole.ConsoleFramework HostWith(params string[] pages)
 	{
