@@ -2,7 +2,6 @@
 // the applications validated for automatic uninstall, with their validation status (1 validated),
 // kept in Data\autoremediation.xml, which the validation dialog writes.
 using System.Collections.Generic;
-using System.IO;
 using System.Xml;
 
 namespace CRMIMODULELib
@@ -18,17 +17,8 @@ namespace CRMIMODULELib
 
 	public class AutoremediationConfigClass : AutoremediationConfig
 	{
-		readonly List<XmlElement> applications = new List<XmlElement>();
+		readonly List<XmlElement> applications = ConfigStore.Elements("autoremediation.xml", "/autoremediation/application");
 		int current = -1;
-
-		public AutoremediationConfigClass()
-		{
-			string path = Path.Combine(ConfigStore.DataDir, "autoremediation.xml");
-			if (!File.Exists(path)) return;
-			XmlDocument doc = new XmlDocument();
-			doc.Load(path);
-			foreach (XmlElement application in doc.SelectNodes("/autoremediation/application")) applications.Add(application);
-		}
 
 		/// <summary>The first application's name, or null where there is none.</summary>
 		public void GetFirstApplication(out string name)

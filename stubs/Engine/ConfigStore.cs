@@ -2,6 +2,7 @@
 // on: one settings file, Data\settings.xml beside the programs, one element per config class and
 // one attribute per property. What one page or dialog writes, the next one reads.
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Xml;
 
@@ -23,6 +24,18 @@ namespace CRMIMODULELib
 			if (File.Exists(FilePath)) doc.Load(FilePath);
 			else doc.AppendChild(doc.CreateElement("settings"));
 			return doc;
+		}
+
+		/// <summary>The elements of a data file that the path selects; none where the file is missing.</summary>
+		public static List<XmlElement> Elements(string file, string xpath)
+		{
+			List<XmlElement> elements = new List<XmlElement>();
+			string path = Path.Combine(DataDir, file);
+			if (!File.Exists(path)) return elements;
+			XmlDocument doc = new XmlDocument();
+			doc.Load(path);
+			foreach (XmlElement element in doc.SelectNodes(xpath)) elements.Add(element);
+			return elements;
 		}
 
 		public static string Read(string section, string name, string defaultValue)

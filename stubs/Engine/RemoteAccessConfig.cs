@@ -21,17 +21,8 @@ namespace CRMIMODULELib
 
 	public class ComputerProfileConfigClass : ComputerProfileConfig
 	{
-		readonly List<XmlElement> computers = new List<XmlElement>();
+		readonly List<XmlElement> computers = ConfigStore.Elements("computerprofiles.xml", "/computerprofiles/computer");
 		int current = -1;
-
-		public ComputerProfileConfigClass()
-		{
-			string path = Path.Combine(ConfigStore.DataDir, "computerprofiles.xml");
-			if (!File.Exists(path)) return;
-			XmlDocument doc = new XmlDocument();
-			doc.Load(path);
-			foreach (XmlElement computer in doc.SelectNodes("/computerprofiles/computer")) computers.Add(computer);
-		}
 
 		/// <summary>The first computer's name, or null where there is none.</summary>
 		public void GetFirst(out string computer)

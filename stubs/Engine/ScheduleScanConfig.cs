@@ -2,7 +2,6 @@
 // and id, and its values (profile, enabled, autouninstall_applications and the description), kept
 // as attributes of <scan> in Data\schedulescans.xml.
 using System.Collections.Generic;
-using System.IO;
 using System.Xml;
 
 namespace CRMIMODULELib
@@ -17,17 +16,8 @@ namespace CRMIMODULELib
 
 	public class ScheduleScanConfig : IScheduleScanConfig
 	{
-		readonly List<XmlElement> scans = new List<XmlElement>();
+		readonly List<XmlElement> scans = ConfigStore.Elements("schedulescans.xml", "/schedulescans/scan");
 		int current = -1;
-
-		public ScheduleScanConfig()
-		{
-			string path = Path.Combine(ConfigStore.DataDir, "schedulescans.xml");
-			if (!File.Exists(path)) return;
-			XmlDocument doc = new XmlDocument();
-			doc.Load(path);
-			foreach (XmlElement scan in doc.SelectNodes("/schedulescans/scan")) scans.Add(scan);
-		}
 
 		/// <summary>The first scan's target and id; a null target where there is none.</summary>
 		public void GetFirst(out string target, out uint id)
