@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -18,6 +19,7 @@ static class Program
 		if (args.Length == 2 && args[0] == "executive-report") return ExecutiveReport(int.Parse(args[1]));
 		if (args.Length == 1 && args[0] == "report-pack-install") return ReportPackDownload(false);
 		if (args.Length == 1 && args[0] == "report-pack-cancel") return ReportPackDownload(true);
+		if (args.Length == 1 && args[0] == "patch-approval") return PatchApproval();
 		return 1;
 	}
 
@@ -92,6 +94,68 @@ static class Program
 			Console.WriteLine("request: " + request[1] + " " + request[2]);
 		Console.WriteLine("installed after: " + (Registry.LocalMachine.OpenSubKey(installedKey) != null));
 		Console.WriteLine("kit left: " + File.Exists(kitFile));
+		return 0;
+	}
+
+	/// <summary>
+	/// The patch-approval page with two patch databases (empty files: the Jet provider that reads
+	/// them is not implemented under Mono) and service packs auto-approved: prints its info panel as
+	/// it opens, after the options dialog also auto-approves patches, after a switch to the second
+	/// database once the options are cleared and after a Refresh2 request once patches are
+	/// auto-approved again; then the requests the scheduled-scans page got, CheckUnapproved's among
+	/// them.
+	/// </summary>
+	static int PatchApproval()
+	{
+		string folder = Path.Combine(TestEnvironment.BinDir, "Data", "PatchManagement");
+		string[] databases = { Path.Combine(folder, "patches_enu.mdb"), Path.Combine(folder, "patches_deu.mdb") };
+		foreach (string database in databases) File.WriteAllText(database, "");
+		try
+		{
+			ManagementConsole.ConsoleFramework console = TestEnvironment.HostWith("idRemediationDeployment", "RemediationDeployment.dll", "RemediationDeployment.CPatchApproval", "ScheduleScanUI", "Security.Tests.exe", "RecordingPage");
+			TestEnvironment.RunUntilIdle(console, delegate
+			{
+				Control page = console.Pages[0];
+				Func<string, object> field = name => page.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page);
+				BackgroundWorker worker = (BackgroundWorker)field("backgroundWorkerLoadPatches");
+				Action print = delegate
+				{
+					TestEnvironment.WaitFor(() => !worker.IsBusy, 30);
+					Label info = (Label)field("lblAutoApproveInfo");
+					LinkLabel manual = (LinkLabel)field("linkManualApprove");
+					Console.WriteLine("info: " + (info.Visible ? info.Text + " | " + ((LinkLabel)field("lblLinkAutoApprove")).Text : manual.Visible ? "manual" : "") + " | " + Path.GetFileName((string)field("currentLanguage")));
+				};
+				print();
+				EventHandler answer = null;
+				answer = delegate
+				{
+					Form options = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible);
+					if (options == null) return;
+					Application.Idle -= answer;
+					((CheckBox)options.GetType().GetField("chkAutoApprovePatches", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(options)).Checked = true;
+					TestEnvironment.Click(options, "btnOk_Click", EventArgs.Empty);
+				};
+				Application.Idle += answer;
+				TestEnvironment.Click(page, "lblLinkAutoApprove_LinkClicked");
+				print();
+				ComboBox languages = (ComboBox)field("cmbLanguages");
+				File.WriteAllText(Path.Combine(Environment.GetEnvironmentVariable("LANDETRO_DATA"), "autoremediation.xml"), "<autoremediation/>");
+				languages.SelectedIndex = 1;
+				TestEnvironment.Click(page, "cmbLanguages_SelectedIndexChanged", EventArgs.Empty);
+				print();
+				File.WriteAllText(Path.Combine(Environment.GetEnvironmentVariable("LANDETRO_DATA"), "autoremediation.xml"), "<autoremediation><property name=\"AutoApprovePatches\" value=\"1\"/></autoremediation>");
+				console.SendRequest("idScanProfiles", "idRemediationDeployment", "Refresh2", false);
+				print();
+				console.SendRequest("idScanProfiles", "idRemediationDeployment", "from framework", false, "<module><call method=\"CheckUnapproved\"/></module>");
+				TestEnvironment.WaitFor(() => false, 1);
+			});
+		}
+		finally
+		{
+			foreach (string database in databases) File.Delete(database);
+		}
+		foreach (object[] request in RecordingPage.Requests)
+			Console.WriteLine("request: " + request[2]);
 		return 0;
 	}
 

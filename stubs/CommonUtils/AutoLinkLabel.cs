@@ -5,5 +5,10 @@ namespace CommonUtils
 {
 	public class AutoLinkLabel : LinkLabel
 	{
+		/// <summary>The text to show; the callers' texts hold no link tags, so it is all the link.</summary>
+		public string TaggedText
+		{
+			set { Text = value; }
+		}
 	}
 }

@@ -66,6 +66,7 @@ namespace CommonUtils
 
 		public void SelectItem(int index, bool selected)
 		{
+			if (index < 0) return;
 			if (selected) SelectedIndices.Add(index);
 			else SelectedIndices.Remove(index);
 		}

@@ -26,15 +26,21 @@ namespace CRMIMODULELib
 			return doc;
 		}
 
+		/// <summary>A data file, or an empty one with this root element where it is missing.</summary>
+		public static XmlDocument Document(string file, string root)
+		{
+			XmlDocument doc = new XmlDocument();
+			string path = Path.Combine(DataDir, file);
+			if (File.Exists(path)) doc.Load(path);
+			else doc.AppendChild(doc.CreateElement(root));
+			return doc;
+		}
+
 		/// <summary>The elements of a data file that the path selects; none where the file is missing.</summary>
 		public static List<XmlElement> Elements(string file, string xpath)
 		{
 			List<XmlElement> elements = new List<XmlElement>();
-			string path = Path.Combine(DataDir, file);
-			if (!File.Exists(path)) return elements;
-			XmlDocument doc = new XmlDocument();
-			doc.Load(path);
-			foreach (XmlElement element in doc.SelectNodes(xpath)) elements.Add(element);
+			foreach (XmlElement element in Document(file, "none").SelectNodes(xpath)) elements.Add(element);
 			return elements;
 		}
 

@@ -1,5 +1,6 @@
 // Stand-in for the engine's scheduled scans (CRMIMODULELib ScheduleScanConfig): each scan's target
-// and id, and its values (profile, enabled, autouninstall_applications and the description), kept
+// and id, and its values (profile, enabled, autouninstall_applications, autodeploy_patches,
+// autodeploy_SP and the description), kept
 // as attributes of <scan> in Data\schedulescans.xml.
 using System.Collections.Generic;
 using System.Xml;

@@ -30,7 +30,8 @@ void ProcessData(const uint16_t *name, const uint16_t *version, const uint16_t *
     u16_to_utf8(version, ver, sizeof ver);
     u16_to_utf8(publisher, pub, sizeof pub);
 
-    /* The file is rewritten with its applications and this one after them. */
+    /* The file is rewritten with its applications, patches and properties, and this application
+       after them. */
     char temp[4200];
     snprintf(temp, sizeof temp, "%s.tmp", path);
     out = fopen(temp, "w");
@@ -39,7 +40,7 @@ void ProcessData(const uint16_t *name, const uint16_t *version, const uint16_t *
     in = fopen(path, "r");
     if (in) {
         while (fgets(line, sizeof line, in))
-            if (strstr(line, "<application ")) fputs(line, out);
+            if (strstr(line, "<application ") || strstr(line, "<patch ") || strstr(line, "<property ")) fputs(line, out);
         fclose(in);
     }
     fputs("  <application name=\"", out); put_attribute(out, app);

@@ -2,21 +2,13 @@
    recorded as a line "help file|topic" in hhctrl.log, in the folder LANDETRO_LOGDIR names, else
    in Logs beside this library, and 0 (no help window) is returned. */
 #include "u16.h"
-#include <stdlib.h>
-#include <sys/stat.h>
 
 #define HH_DISPLAY_TOPIC 0
 
 /* The callers marshal their strings as LPTStr, which Mono passes as UTF-8 here. */
 intptr_t HtmlHelp(void *caller, const char *file, int command, intptr_t data)
 {
-    char path[4096];
-    const char *env = getenv("LANDETRO_LOGDIR");
-    if (env && *env) snprintf(path, sizeof path - 16, "%s/", env);
-    else { library_dir(path, sizeof path - 32); strcat(path, "Logs/"); }
-    mkdir(path, 0777);
-    strcat(path, "hhctrl.log");
-    FILE *f = fopen(path, "a");
+    FILE *f = open_log("hhctrl.log");
     if (!f) return 0;
     /* With HH_DISPLAY_TOPIC, data is the topic's page, or 0 for the contents. */
     fprintf(f, "%s|%s\n", file ? file : "", command == HH_DISPLAY_TOPIC && data ? (const char *)data : "");

@@ -7,6 +7,8 @@
 #include <stdio.h>
 #include <string.h>
 #include <dlfcn.h>
+#include <stdlib.h>
+#include <sys/stat.h>
 
 /* UTF-16 to UTF-8, at most cap-1 bytes, always terminated. */
 static void u16_to_utf8(const uint16_t *s, char *out, size_t cap)
@@ -53,5 +55,18 @@ static void library_dir(char *out, size_t cap)
             out[slash - info.dli_fname + 1] = 0;
         }
     }
+}
+
+/* Opens a log of the stand-ins for appending: name in the folder LANDETRO_LOGDIR names, else in
+   Logs beside this library; null where it can't be opened. */
+static FILE *open_log(const char *name)
+{
+    char path[4096];
+    const char *env = getenv("LANDETRO_LOGDIR");
+    if (env && *env) snprintf(path, sizeof path - 256, "%s/", env);
+    else { library_dir(path, sizeof path - 256); strcat(path, "Logs/"); }
+    mkdir(path, 0777);
+    strcat(path, name);
+    return fopen(path, "a");
 }
 #endif

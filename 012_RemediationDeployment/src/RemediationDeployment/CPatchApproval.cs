@@ -568,7 +568,7 @@ namespace RemediationDeployment
             {
                 // The virtual list may ask for rows while listPatches is being refilled.
                 // Out-of-range requests are logged and get no item.
-                if (e.ItemIndex > this.listPatches.Count)
+                if (e.ItemIndex >= this.listPatches.Count)
                 {
                     LANDETROLog.LogError("List requested an exceeding index {0}. List count {1}", e.ItemIndex, this.listPatches.Count);
                 }

@@ -1,0 +1,156 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using LandetroAppFramework.UI;
+using Xunit;
+
+/// <summary>The patch-approval page run from bin/ with two patch databases, once for the checks that need them.</summary>
+public class PatchApprovalRun : IDisposable
+{
+	public readonly string[] Output;
+	readonly string dataDir = TestEnvironment.TempDir("data");
+
+	public PatchApprovalRun()
+	{
+		File.WriteAllText(Path.Combine(dataDir, "autoremediation.xml"), "<autoremediation><property name=\"AutoApproveServicePacks\" value=\"1\"/></autoremediation>");
+		Environment.SetEnvironmentVariable("LANDETRO_DATA", dataDir);
+		Output = TestEnvironment.Run("Security.Tests.exe", "patch-approval").Split('\n').Select(l => l.Trim()).ToArray();
+		Environment.SetEnvironmentVariable("LANDETRO_DATA", null);
+	}
+
+	public void Dispose()
+	{
+		Directory.Delete(dataDir, true);
+	}
+}
+
+public class PatchApprovalTests : IClassFixture<PatchApprovalRun>, IDisposable
+{
+	readonly string[] output;
+	readonly string dataDir = TestEnvironment.TempDir("data");
+
+	public PatchApprovalTests(PatchApprovalRun run)
+	{
+		output = run.Output;
+		foreach (string file in new[] { "profiles.xml", "helptopics.xml" })
+			File.Copy(Path.Combine(TestEnvironment.BinDir, "Data", file), Path.Combine(dataDir, file));
+		File.WriteAllText(Path.Combine(dataDir, "schedulescans.xml"), "<schedulescans><scan id=\"3\" target=\"HOSTA\" profile=\"Software Audit\" enabled=\"1\" autodeploy_patches=\"1\" />" +
+			"<scan id=\"7\" target=\"HOSTB\" profile=\"Missing Patches\" enabled=\"1\" autodeploy_SP=\"1\" description=\"weekly\" /></schedulescans>");
+		Environment.SetEnvironmentVariable("LANDETRO_DATA", dataDir);
+		RecordingPage.Requests.Clear();
+	}
+
+	public void Dispose()
+	{
+		Environment.SetEnvironmentVariable("LANDETRO_DATA", null);
+		Directory.Delete(dataDir, true);
+	}
+
+	static void WithPage(Action<PageControl> action)
+	{
+		ManagementConsole.ConsoleFramework console = TestEnvironment.HostWith("idRemediationDeployment", "RemediationDeployment.dll", "RemediationDeployment.CPatchApproval", "ScheduleScanUI", "Security.Tests.exe", "RecordingPage");
+		TestEnvironment.RunUntilIdle(console, () => action(console.Pages[0]));
+	}
+
+	/// <summary>Answers the next modal dialog with the action, and returns what it showed.</summary>
+	static Func<string> Answer(Action<Form> action)
+	{
+		string shown = null;
+		EventHandler answer = null;
+		answer = delegate
+		{
+			Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+			if (dialog == null) return;
+			Application.Idle -= answer;
+			shown = string.Join(" ", dialog.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance).Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(dialog)));
+			action(dialog);
+		};
+		Application.Idle += answer;
+		return () => shown;
+	}
+
+	[Fact]
+	public void PageOpensWithTheAutoApproveStateInItsInfoPanel()
+	{
+		Assert.Contains("info: Service Packs | Auto-approve all service packs (excluding patches) as they become available | patches_enu.mdb", output);
+	}
+
+	[Fact]
+	public void OptionsDialogChangesAutoApprovalAndTheListRefreshes()
+	{
+		Assert.Contains("info: All Patches and Service Packs | Auto-approve all patches and service packs as they become available | patches_enu.mdb", output);
+	}
+
+	[Fact]
+	public void SwitchingTheDatabaseLanguageLoadsThatDatabase()
+	{
+		Assert.Contains("info: manual | patches_deu.mdb", output);
+	}
+
+	[Fact]
+	public void RefreshRequestsRereadTheOptionsAndTheStateGoesToTheScheduledScans()
+	{
+		Assert.Contains("info: All Patches | Auto-approve all patches (excluding service packs) as they become available | patches_deu.mdb", output);
+		// No row can be read (Jet), so no patch is unapproved: CheckUnapproved sends nothing.
+		Assert.Equal(new[] { "request: PatchApprovalState_AllApproved" }, output.Where(l => l.StartsWith("request:")).Distinct());
+	}
+
+	[Fact]
+	public void WithoutADatabaseThePageSaysSoAndFindReportsNoMatch()
+	{
+		string info = null;
+		Func<string> message = null;
+		WithPage(page =>
+		{
+			info = ((Label)page.GetType().GetField("lblAutoApproveInfo", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page)).Text;
+			message = Answer(dialog => dialog.Close());
+			((TextBox)page.GetType().GetField("textBoxFind", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page)).Text = "KB1";
+			TestEnvironment.Click(page, "btnFind_Click", EventArgs.Empty);
+		});
+
+		Assert.StartsWith("Database was not found.", info);
+		Assert.Contains("No matches found.", message());
+	}
+
+	[Theory]
+	[InlineData("btnNewSS_Click", "ShowNewSSForUninstApps", "")]
+	[InlineData("btnViewAll_Click", "NOT_USED", "")]
+	[InlineData("btnOpenSS_Click", "NOT_USED", "<param name=\"SSId\" ID=\"1\" value=\"7\" type=\"2\"/>")]
+	public void ScheduledScansDialogListsTheDeployingScansAndSendsItsChoice(string button, string method, string parameter)
+	{
+		WithPage(page =>
+		{
+			Answer(dialog =>
+			{
+				CommonUtils.VirtualListView list = (CommonUtils.VirtualListView)dialog.GetType().GetField("listViewSchedScans", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
+				Assert.Equal(1, list.VirtualListSize);
+				list.SelectItem(0, true);
+				TestEnvironment.Click(dialog, button, EventArgs.Empty);
+			});
+			TestEnvironment.Click(page, "btnManageSS_Click", EventArgs.Empty);
+		});
+
+		object[] request = Assert.Single(RecordingPage.Requests);
+		Assert.Equal(new object[] { "ScheduleScanUI", "idRemediationDeployment", method }, new[] { request[0], request[1], request[2] });
+		Assert.Contains(parameter, (string)((object[])request[3])[0]);
+	}
+
+	[Fact]
+	public void HelpOpensTheTopicsOfThePageAndTheDialog()
+	{
+		string help = TestEnvironment.HelpOpenedBy(() => WithPage(page =>
+		{
+			Answer(dialog =>
+			{
+				TestEnvironment.Click(dialog, "linkLabelHelp_LinkClicked");
+				dialog.Close();
+			});
+			TestEnvironment.Click(page, "btnManageSS_Click", EventArgs.Empty);
+			TestEnvironment.Click(page, "helpAutoDeployMsPatches_TopicID_LinkClicked");
+		}));
+
+		Assert.Equal("lnss.chm|patchdeployment_scheduledscans.htm\nlnss.chm|patchdeployment.htm\n", help);
+	}
+}
