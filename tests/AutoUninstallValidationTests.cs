@@ -17,7 +17,7 @@ public class AutoUninstallValidationTests : IDisposable
 	public AutoUninstallValidationTests()
 	{
 		TestEnvironment.UseInventoryData(dataDir, "<application name=\"Bad Game\" version=\"2.1\" publisher=\"Toys\" profile=\"Full Scan\" />");
-		File.WriteAllText(Path.Combine(dataDir, "schedulescans.xml"), "<schedulescans><scan id=\"5\" target=\"HOSTA\" profile=\"Full Scan\" enabled=\"1\" autouninstall_applications=\"1\" description=\"nightly\" /></schedulescans>");
+		File.WriteAllText(Path.Combine(dataDir, "schedulescans.xml"), "<schedulescans><scan id=\"5\" target=\"HOSTA\" profile=\"Full Scan\" enabled=\"1\" autouninstall_applications=\"1\" description_text=\"nightly\" /></schedulescans>");
 		RecordingPage.Requests.Clear();
 	}
 

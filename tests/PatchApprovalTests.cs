@@ -37,7 +37,7 @@ public class PatchApprovalTests : IClassFixture<PatchApprovalRun>, IDisposable
 		foreach (string file in new[] { "profiles.xml", "helptopics.xml" })
 			File.Copy(Path.Combine(TestEnvironment.BinDir, "Data", file), Path.Combine(dataDir, file));
 		File.WriteAllText(Path.Combine(dataDir, "schedulescans.xml"), "<schedulescans><scan id=\"3\" target=\"HOSTA\" profile=\"Software Audit\" enabled=\"1\" autodeploy_patches=\"1\" />" +
-			"<scan id=\"7\" target=\"HOSTB\" profile=\"Missing Patches\" enabled=\"1\" autodeploy_SP=\"1\" description=\"weekly\" /></schedulescans>");
+			"<scan id=\"7\" target=\"HOSTB\" profile=\"Missing Patches\" enabled=\"1\" autodeploy_SP=\"1\" description_text=\"weekly\" /></schedulescans>");
 		Environment.SetEnvironmentVariable("LANDETRO_DATA", dataDir);
 		RecordingPage.Requests.Clear();
 	}

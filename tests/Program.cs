@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -20,6 +21,7 @@ static class Program
 		if (args.Length == 1 && args[0] == "report-pack-install") return ReportPackDownload(false);
 		if (args.Length == 1 && args[0] == "report-pack-cancel") return ReportPackDownload(true);
 		if (args.Length == 1 && args[0] == "patch-approval") return PatchApproval();
+		if (args.Length >= 2 && args[0] == "import-export") return ImportExport(args[1], args.Length > 2 ? args[2] : "", args.Skip(3).ToArray());
 		return 1;
 	}
 
@@ -156,6 +158,52 @@ static class Program
 		}
 		foreach (object[] request in RecordingPage.Requests)
 			Console.WriteLine("request: " + request[2]);
+		return 0;
+	}
+
+	/// <summary>
+	/// The import and export wizard, as the console opens it, run through one task (export,
+	/// file, instance or factory) on the location with every configuration chosen, each conflict
+	/// answered with the next of the answers (a button of the confirmation: btnAutoRename,
+	/// btnKeepExisting, btnAddNew): prints the messages it shows and the page it stays on.
+	/// </summary>
+	static int ImportExport(string task, string location, string[] answers)
+	{
+		configieui.DImportExportWizard wizard = new configieui.DImportExportWizard(location);
+		Func<string, object> field = name => wizard.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(wizard);
+		int next = 0;
+		HashSet<Form> answered = new HashSet<Form>();
+		Application.Idle += delegate
+		{
+			foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f != wizard && f.Visible && f.Modal && answered.Add(f)).ToList())
+			{
+				if (dialog is configieui.DConfirmation)
+					((Button)dialog.GetType().GetField(answers[Math.Min(next++, answers.Length - 1)], BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(dialog)).PerformClick();
+				else
+				{
+					Console.WriteLine("message: " + string.Join(" ", dialog.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance).Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(dialog))));
+					dialog.Close();
+				}
+			}
+		};
+		wizard.Shown += delegate
+		{
+			((RadioButton)field(task == "export" ? "rbExport" : task == "file" ? "rbImportFromFile" : task == "instance" ? "rbImportFromAnotherInstance" : "rbImportFactorySettings")).Checked = true;
+			CommonUtils.Wizard.Wizard pages = (CommonUtils.Wizard.Wizard)field("wizard");
+			pages.Next();
+			if (task == "factory") return;
+			pages.Next();
+			if (pages.Page != field("wizardPageConfigurations"))
+			{
+				Console.WriteLine("stays on: " + pages.Page.Name);
+				wizard.Close();
+				return;
+			}
+			TestEnvironment.WaitFor(() => ((Control)field("treeView")).Visible, 30);
+			TestEnvironment.Click(wizard, "btnSelectAll_Click", EventArgs.Empty);
+			pages.Next();
+		};
+		Application.Run(wizard);
 		return 0;
 	}
 

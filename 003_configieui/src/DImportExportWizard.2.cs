@@ -576,13 +576,13 @@ namespace configieui
 					CRMIMODULELib.PasswordStorageConfig importDtaFile = new CRMIMODULELib.PasswordStorageConfigClass();
 					{
 						// Use the setting from the .dat file other than the one from registry, since the .dat file is changed at export
-						exportDtaFile.UseAlternateStorage(strDtaFile, "PASSWORD_STORAGE_KEY_PLACEHOLDER");
-						exportDtaFile.Connect("PASSWORD_STORAGE_KEY_PLACEHOLDER");
+						exportDtaFile.UseAlternateStorage(strDtaFile, DtaStorageKey);
+						exportDtaFile.Connect(DtaStorageKey);
 
 						// exportDtaFile holds the exported password store and importDtaFile the
 						// local one. A profile stores only a password id, so each password is read
 						// by its old id and added locally under a new id.
-						importDtaFile.Connect("PASSWORD_STORAGE_KEY_PLACEHOLDER");
+						importDtaFile.Connect(DtaStorageKey);
 
 						int nItemID = 0;
 						int nItem = 0;
@@ -731,7 +731,7 @@ namespace configieui
 						// Profiles and passwords are saved together at the end, so the new
 						// password ids the profiles refer to are stored as well.
 						exportCPFile.SaveUpdates();
-						importDtaFile.SaveUpdates("PASSWORD_STORAGE_KEY_PLACEHOLDER");
+						importDtaFile.SaveUpdates(DtaStorageKey);
 					}
 				}
 			}
@@ -801,8 +801,8 @@ namespace configieui
 				CRMIMODULELib.PasswordStorageConfig dtaFileConfig = new CRMIMODULELib.PasswordStorageConfigClass();
 				{
 					// Use the setting from the .dat file other than the one from registry, since the .dat file is changed at export
-					dtaFileConfig.UseAlternateStorage(strDtaFile, "PASSWORD_STORAGE_KEY_PLACEHOLDER");
-					dtaFileConfig.Connect("PASSWORD_STORAGE_KEY_PLACEHOLDER");
+					dtaFileConfig.UseAlternateStorage(strDtaFile, DtaStorageKey);
+					dtaFileConfig.Connect(DtaStorageKey);
 
 					// retrieving the current settings from the exported file
 					dtaFileConfig.Get(strUsernameRef, out strUserName);

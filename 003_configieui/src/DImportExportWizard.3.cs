@@ -97,8 +97,8 @@ namespace configieui
                 CRMIMODULELib.PasswordStorageConfig pswMan = new CRMIMODULELib.PasswordStorageConfigClass();
                 // The password storage is opened over the supplied data file, so the stored keys
                 // are resolved against that file rather than the live storage.
-                pswMan.UseAlternateStorage(strDtaFile, "PASSWORD-STORAGE-KEY-PLACEHOLDER");
-                pswMan.Connect("PASSWORD-STORAGE-KEY-PLACEHOLDER");
+                pswMan.UseAlternateStorage(strDtaFile, DtaStorageKey);
+                pswMan.Connect(DtaStorageKey);
                 // Get turns a storage key into its stored value, so the user name and password
                 // reach the backend only as resolved values, never as the keys themselves.
                 pswMan.Get(strUserNameDb, out strUserNameDtaDb);
@@ -106,9 +106,9 @@ namespace configieui
 
                 // The resolved credentials have to be set before SaveUpdates, because that call
                 // persists whatever SetData1 and SetData2 last received.
-                dtaDBConf.SetData1("PASSWORD-STORAGE-KEY-PLACEHOLDER", strUserNameDtaDb);
-                dtaDBConf.SetData2("PASSWORD-STORAGE-KEY-PLACEHOLDER", strPasswordDtaDb);
-                dtaDBConf.SaveUpdates("PASSWORD-STORAGE-KEY-PLACEHOLDER");
+                dtaDBConf.SetData1(DtaStorageKey, strUserNameDtaDb);
+                dtaDBConf.SetData2(DtaStorageKey, strPasswordDtaDb);
+                dtaDBConf.SaveUpdates(DtaStorageKey);
 
 
                 // DataBaseType 1 takes the server branch, which passes SqlServer to
@@ -188,7 +188,7 @@ namespace configieui
             // which also persists any MdbPath set above.
             if (retVal == 1)
             {
-                dtaDBConf.SaveUpdates("PASSWORD-STORAGE-KEY-PLACEHOLDER");
+                dtaDBConf.SaveUpdates(DtaStorageKey);
             }
 
             // Only a return value of exactly 1 counts as success. Zero and every other value make
@@ -335,8 +335,8 @@ namespace configieui
             CRMIMODULELib.PasswordStorageConfig pswd = new CRMIMODULELib.PasswordStorageConfigClass();
 
             CRMIMODULELib.PasswordStorageConfig psw = new CRMIMODULELib.PasswordStorageConfigClass();
-            psw.UseAlternateStorage(strDtaFile, "PASSWORD-STORAGE-KEY-PLACEHOLDER");
-            psw.Connect("PASSWORD-STORAGE-KEY-PLACEHOLDER");
+            psw.UseAlternateStorage(strDtaFile, DtaStorageKey);
+            psw.Connect(DtaStorageKey);
             string strUN = "";
             psw.Get(strUserName, out strUN);
             // When a user name resolves, the logon type comes from the file, or defaults to "1" if

@@ -1,8 +1,6 @@
 using CRMIMODULELib;
 using NorveRio;
-using ImportExportWizard;
 using configieui.Properties;
-using lsapidotnet;
 using Microsoft.Win32;
 using System;
 using System.Collections.Generic;
@@ -233,14 +231,15 @@ namespace configieui
         }
 
         /// <summary>
-        /// Task 0 imports this installation's exported configurations, and task 1 imports from
-        /// another instance. Any other task value returns false without doing anything.
+        /// Task 0 imports this installation's exported configurations, task 2 the factory
+        /// settings (a package unpacked like an exported file), and task 1 imports from another
+        /// instance. Any other task value returns false without doing anything.
         /// </summary>
         private bool DoImport(string source, int task, bool bSilent)
         {
-            if (task == 0)
+            if (task == 0 || task == 2)
             {
-                return this.DoImportConfigurations(source, task);
+                return this.DoImportConfigurations(source, 0);
             }
             return ((task == 1) && this.DoImportOtherInstance(source, task, bSilent));
         }
@@ -613,9 +612,9 @@ namespace configieui
                 destProfiles.UseAlternativeStorage(strFileDest);
                 PasswordStorageConfigClass sourcePasswords = new PasswordStorageConfigClass();
                 PasswordStorageConfigClass destPasswords = new PasswordStorageConfigClass();
-                destPasswords.UseAlternateStorage(strDtaFile, "PASSWORD-STORAGE-KEY-PLACEHOLDER");
-                destPasswords.Connect("PASSWORD-STORAGE-KEY-PLACEHOLDER");
-                sourcePasswords.Connect("PASSWORD-STORAGE-KEY-PLACEHOLDER");
+                destPasswords.UseAlternateStorage(strDtaFile, DtaStorageKey);
+                destPasswords.Connect(DtaStorageKey);
+                sourcePasswords.Connect(DtaStorageKey);
                 for (int i = 0; i < ComputerProfilesNode.Nodes.Count; i++)
                 {
                     if (ComputerProfilesNode.Nodes[i].Checked)
@@ -654,7 +653,7 @@ namespace configieui
                 // The profile store is saved before the password store. If the second save throws,
                 // the profile file may already reference IDs that were never written.
                 destProfiles.SaveUpdates();
-                destPasswords.SaveUpdates("PASSWORD-STORAGE-KEY-PLACEHOLDER");
+                destPasswords.SaveUpdates(DtaStorageKey);
                 return true;
             }
             catch (Exception exception)

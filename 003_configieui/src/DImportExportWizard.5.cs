@@ -5,10 +5,7 @@ using NorveRio;
 using CRMIMODULELib;
 
 using System.Threading;
-using Shell32;
 using System.ServiceProcess;
-using lsapidotnet;
-using ImportExportWizard;
 
 namespace configieui
 {
@@ -16,7 +13,7 @@ namespace configieui
     {
         /// <summary>
         /// Key passed both when opening an alternate password store and when connecting or saving
-        /// it; every export that writes the credential file relies on this same value.
+        /// it; every export and import of the credential file uses this same value.
         /// </summary>
         private const string DtaStorageKey = "<PASSWORD_STORAGE_KEY>";
 
@@ -223,11 +220,17 @@ namespace configieui
                         pScanConfig.GetDeploymentOption(nId, "guid4", out strPass);
 
 
-                        // One day variable is reused for the daily, monthly exact and monthly
-                        // ordinal recurrences, each read fully before it is written.
+                        // One day variable is reused for the recurrence type, the weekly mask and
+                        // the daily, monthly exact and monthly ordinal recurrences, each read fully
+                        // before it is written.
                         int intDay = 0;
                         int intMonth = 0;
                         int intOrdDay = 0;
+                        string strWeek = "";
+                        pScanConfig.GetRecurrenceType(nId, out intDay);
+                        pExScanConfig.SetRecurrenceType(pIdOut, intDay);
+                        pScanConfig.GetWeeklyRecurrence(nId, out intDay, out strWeek);
+                        pExScanConfig.SetWeeklyRecurrence(pIdOut, intDay, strWeek);
                         pScanConfig.GetDailyRecurrencePeriodDay(nId, out intDay);
                         pExScanConfig.SetDailyRecurrencePeriodDay(pIdOut, intDay);
 

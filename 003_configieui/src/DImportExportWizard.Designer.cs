@@ -5,7 +5,6 @@ namespace configieui
     using System.Security.Cryptography;
     using CommonUtils;
     using CommonUtils.Wizard;
-    using CyberSecCommon;
     using System.ComponentModel;
     using System.Drawing;
 

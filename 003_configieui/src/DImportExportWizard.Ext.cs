@@ -4,7 +4,6 @@ using System.IO;
 using System.Windows.Forms;
 using CRMIMODULELib;
 using NorveRio;
-using LANDETROWindowUtils;
 
 namespace configieui
 {

@@ -389,6 +389,15 @@ namespace configieui
 		/// </summary>
 		public ActionType ShowConfirmation(IWin32Window owner, string infoMessage, string questionMessage, bool bMerge, bool bRename, out bool applyToAll)
 		{
+			// Asked from the import worker: the dialog is shown on the wizard's own thread, as
+			// Mono's windows live on one thread only.
+			if (this.InvokeRequired)
+			{
+				bool all = false;
+				ActionType answer = (ActionType)this.Invoke((Func<ActionType>)(() => ShowConfirmation(owner, infoMessage, questionMessage, bMerge, bRename, out all)));
+				applyToAll = all;
+				return answer;
+			}
 
 			DConfirmation confirmation = new DConfirmation();
 
@@ -867,7 +876,7 @@ namespace configieui
 					myAssemblySrc = (UserPasswordStorage)mySerializer.Deserialize(myXmlReaderSource);
 					for (int i=0; i< myAssemblySrc.Items.Count; i++) 
 					{
-						// Storage 7C5B7940-3BC4-4888-A8E4-F948A163BD20
+						// Storage (opened with DtaStorageKey)
 						//			 <UserPasswordStorage>
 						//				<Category ID="DE4B1648-7EFF-4e71-A2F7-87D1AA17086E" Name="AlertingOptions">
 						//				<Username ID="DE4B1648-7EFF-4e71-A2F7-87D1AA17086E">C94F0C7B-F3AE-45fe-AF51-F4F81F5BB689</Username>
@@ -894,8 +903,8 @@ namespace configieui
 				CRMIMODULELib.PasswordStorageConfig storageConfig = new CRMIMODULELib.PasswordStorageConfigClass();
 				// The store is opened on the source data file, so the keys are resolved against
 				// the exporting installation's store.
-				storageConfig.UseAlternateStorage( strDtaFile, "7C5B7940-3BC4-4888-A8E4-F948A163BD20" ) ;
-				storageConfig.Connect("7C5B7940-3BC4-4888-A8E4-F948A163BD20");
+				storageConfig.UseAlternateStorage( strDtaFile, DtaStorageKey ) ;
+				storageConfig.Connect(DtaStorageKey);
 				storageConfig.Get(sUserName, out sMailUser);
 				storageConfig.Get(sPassword, out sMailPass);
 			

@@ -1,4 +1,5 @@
-// Stand-in for CommonUtils.Wizard: a wizard control with Back, Next and Cancel under its pages.
+// Stand-in for CommonUtils.Wizard: a wizard control with Back, Next and Cancel under its pages,
+// and the pages' header.
 // Next raises the page's CloseFromNext (a handler that sets e.Page to the page itself keeps the
 // wizard there) and the next page's ShowFromNext; Next on the last page closes the form with OK,
 // Cancel closes it with Cancel.
@@ -21,6 +22,26 @@ namespace CommonUtils.Wizard
 	}
 
 	public delegate void PageEventHandler(object sender, PageEventArgs e);
+
+	/// <summary>A page's header: its title, description and image.</summary>
+	public class Header : Control
+	{
+		string title = "", description = "";
+		Image image;
+
+		public string Title { get { return title; } set { title = value ?? ""; Invalidate(); } }
+		public string Description { get { return description; } set { description = value ?? ""; Invalidate(); } }
+		public Image Image { get { return image; } set { image = value; Invalidate(); } }
+
+		protected override void OnPaint(PaintEventArgs e)
+		{
+			using (Font bold = new Font(Font, FontStyle.Bold))
+				e.Graphics.DrawString(title, bold, Brushes.Black, 12, 10);
+			e.Graphics.DrawString(description, Font, Brushes.Black, new RectangleF(24, 30, Width - 100, Height - 30));
+			if (image != null) e.Graphics.DrawImage(image, Width - 60, 6, 48, 48);
+			base.OnPaint(e);
+		}
+	}
 
 	public class WizardPage : Panel
 	{

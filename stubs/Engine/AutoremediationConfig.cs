@@ -3,7 +3,6 @@
 // their validation status (1 validated), which the validation dialog writes; the approved patches
 // (title_supersedindex) and the properties (the auto-approve options), which SaveConfig writes.
 using System.Collections.Generic;
-using System.IO;
 using System.Xml;
 
 namespace CRMIMODULELib
@@ -21,31 +20,25 @@ namespace CRMIMODULELib
 		void RemovePatch(string name);
 		int PatchApproved(string name);
 		void SaveConfig();
+		void UseAlternateStorage(string file);
+		void AddApplication(string name, string version, string publisher, int status);
+		void GetFirstPatch(out string name);
+		void GetNextPatch(out string name);
 	}
 
-	public class AutoremediationConfigClass : AutoremediationConfig
+	public class AutoremediationConfigClass : XmlStore, AutoremediationConfig
 	{
-		readonly XmlDocument config = ConfigStore.Document("autoremediation.xml", "autoremediation");
-		readonly List<XmlElement> applications;
-		int current = -1;
+		List<XmlElement> applications, patches;
+		int current = -1, currentPatch = -1;
 
-		public AutoremediationConfigClass()
+		public AutoremediationConfigClass() : base("autoremediation.xml", "autoremediation")
 		{
-			applications = Find("application", null);
-		}
-
-		/// <summary>The elements of this kind, only those of this name where one is given.</summary>
-		List<XmlElement> Find(string kind, string name)
-		{
-			List<XmlElement> found = new List<XmlElement>();
-			foreach (XmlElement element in config.DocumentElement.GetElementsByTagName(kind))
-				if (name == null || element.GetAttribute("name") == name) found.Add(element);
-			return found;
 		}
 
 		/// <summary>The first application's name, or null where there is none.</summary>
 		public void GetFirstApplication(out string name)
 		{
+			applications = Find(Root, "application", null);
 			current = -1;
 			GetNextApplication(out name);
 		}
@@ -61,47 +54,65 @@ namespace CRMIMODULELib
 		public void GetCurrentApplicationVersion(out string version) { version = applications[current].GetAttribute("version"); }
 		public void GetCurrentApplicationPublisher(out string publisher) { publisher = applications[current].GetAttribute("publisher"); }
 
+		/// <summary>Adds the application, or sets its status where it is there.</summary>
+		public void AddApplication(string name, string version, string publisher, int status)
+		{
+			XmlElement application = Find(Root, "application", name).Find(a => a.GetAttribute("version") == version && a.GetAttribute("publisher") == publisher);
+			if (application == null)
+			{
+				application = Child(Root, "application", null);
+				application.SetAttribute("name", name);
+				application.SetAttribute("version", version);
+				application.SetAttribute("publisher", publisher);
+			}
+			application.SetAttribute("validated", status.ToString());
+		}
+
 		/// <summary>A property's value, or an empty string where it is not set.</summary>
 		public void GetProperty(string name, out string value)
 		{
-			List<XmlElement> property = Find("property", name);
+			List<XmlElement> property = Find(Root, "property", name);
 			value = property.Count > 0 ? property[0].GetAttribute("value") : "";
 		}
 
 		public void SetProperty(string name, string value)
 		{
-			List<XmlElement> property = Find("property", name);
-			XmlElement element = property.Count > 0 ? property[0] : Add("property", name);
-			element.SetAttribute("value", value);
+			Child(Root, "property", name).SetAttribute("value", value);
 		}
 
 		public void AddPatch(string name)
 		{
-			if (PatchApproved(name) == 0) Add("patch", name);
+			Child(Root, "patch", name);
 		}
 
 		public void RemovePatch(string name)
 		{
-			foreach (XmlElement patch in Find("patch", name)) config.DocumentElement.RemoveChild(patch);
+			foreach (XmlElement patch in Find(Root, "patch", name)) Root.RemoveChild(patch);
 		}
 
 		/// <summary>1 where the patch is approved, else 0.</summary>
 		public int PatchApproved(string name)
 		{
-			return Find("patch", name).Count > 0 ? 1 : 0;
+			return Find(Root, "patch", name).Count > 0 ? 1 : 0;
 		}
 
-		XmlElement Add(string kind, string name)
+		/// <summary>The first approved patch, or null where there is none.</summary>
+		public void GetFirstPatch(out string name)
 		{
-			XmlElement element = config.CreateElement(kind);
-			element.SetAttribute("name", name);
-			return (XmlElement)config.DocumentElement.AppendChild(element);
+			patches = Find(Root, "patch", null);
+			currentPatch = -1;
+			GetNextPatch(out name);
+		}
+
+		public void GetNextPatch(out string name)
+		{
+			currentPatch++;
+			name = currentPatch < patches.Count ? patches[currentPatch].GetAttribute("name") : null;
 		}
 
 		public void SaveConfig()
 		{
-			Directory.CreateDirectory(ConfigStore.DataDir);
-			config.Save(Path.Combine(ConfigStore.DataDir, "autoremediation.xml"));
+			Save();
 		}
 	}
 }

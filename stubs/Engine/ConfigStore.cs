@@ -53,6 +53,13 @@ namespace CRMIMODULELib
 			}
 		}
 
+		/// <summary>The SHA-256 of a storage key, by which a store written with it is recognized.</summary>
+		public static string KeyHash(string key)
+		{
+			using (System.Security.Cryptography.SHA256 sha = System.Security.Cryptography.SHA256.Create())
+				return Convert.ToBase64String(sha.ComputeHash(System.Text.Encoding.UTF8.GetBytes(key ?? "")));
+		}
+
 		public static void Write(string section, string name, string value)
 		{
 			lock (typeof(ConfigStore))
@@ -63,6 +70,63 @@ namespace CRMIMODULELib
 				Directory.CreateDirectory(DataDir);
 				doc.Save(FilePath);
 			}
+		}
+	}
+
+	/// <summary>
+	/// A configuration kept in one XML file: the live one in the data folder, or another file
+	/// (an export or another installation's) after UseAlternateStorage. Changes are written when
+	/// the config is saved.
+	/// </summary>
+	public abstract class XmlStore
+	{
+		protected XmlDocument config;
+		string path;
+
+		protected XmlStore(string file, string root)
+		{
+			UseAlternateStorage(Path.Combine(ConfigStore.DataDir, file), root);
+		}
+
+		public void UseAlternateStorage(string file)
+		{
+			UseAlternateStorage(file, config.DocumentElement.Name);
+		}
+
+		void UseAlternateStorage(string file, string root)
+		{
+			path = file;
+			config = new XmlDocument();
+			if (File.Exists(path)) config.Load(path);
+			else config.AppendChild(config.CreateElement(root));
+		}
+
+		protected XmlElement Root { get { return config.DocumentElement; } }
+
+		/// <summary>The elements of this kind under the parent, only those of this name where one is given.</summary>
+		protected static List<XmlElement> Find(XmlElement parent, string kind, string name)
+		{
+			List<XmlElement> found = new List<XmlElement>();
+			foreach (XmlNode node in parent.ChildNodes)
+				if (node is XmlElement && node.Name == kind && (name == null || ((XmlElement)node).GetAttribute("name") == name)) found.Add((XmlElement)node);
+			return found;
+		}
+
+		/// <summary>The first element of this kind and name under the parent, added where there is none.</summary>
+		protected XmlElement Child(XmlElement parent, string kind, string name)
+		{
+			List<XmlElement> found = Find(parent, kind, name);
+			if (found.Count > 0) return found[0];
+			XmlElement element = config.CreateElement(kind);
+			if (name != null) element.SetAttribute("name", name);
+			return (XmlElement)parent.AppendChild(element);
+		}
+
+		protected void Save()
+		{
+			string folder = Path.GetDirectoryName(Path.GetFullPath(path));
+			Directory.CreateDirectory(folder);
+			config.Save(path);
 		}
 	}
 }
