@@ -1,11 +1,9 @@
 using System;
 using System.IO;
-using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using LandetroAppFramework.UI;
-using Mono.Unix;
 using Xunit;
 
 public class GenInfoTests : IDisposable
@@ -80,26 +78,7 @@ public class GenInfoTests : IDisposable
 	/// <summary>Listens once on the profiles editor's pipe and returns the name it got.</summary>
 	static Thread ListenOnEditorPipe(Action<string> received)
 	{
-		string path = Path.Combine(Path.GetTempPath(), "LNSS_9.0_profiles_editor");
-		File.Delete(path);
-		Socket listener = new Socket(AddressFamily.Unix, SocketType.Stream, ProtocolType.IP);
-		listener.Bind(new UnixEndPoint(path));
-		listener.Listen(1);
-		Thread thread = new Thread(() =>
-		{
-			using (Socket editor = listener.Accept())
-			{
-				byte[] message = new byte[512];
-				int read = 0;
-				while (read < message.Length) read += editor.Receive(message, read, message.Length - read, SocketFlags.None);
-				received(Encoding.Unicode.GetString(message).Split('\0')[0]);
-				editor.Send(message);
-			}
-			listener.Close();
-			File.Delete(path);
-		});
-		thread.Start();
-		return thread;
+		return TestEnvironment.ListenOnPipe("LNSS_9.0_profiles_editor", 512, message => received(Encoding.Unicode.GetString(message).Split('\0')[0]));
 	}
 
 	[Fact]

@@ -1,6 +1,8 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Net.Sockets;
+using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
 using LandetroAppFramework;
@@ -172,5 +174,30 @@ static class TestEnvironment
 			System.Threading.Thread.Sleep(50);
 		}
 		return condition();
+	}
+
+	/// <summary>Listens once on a named pipe (the kernel32 stand-in's socket), answers with what it got and hands that on.</summary>
+	public static Thread ListenOnPipe(string name, int size, Action<byte[]> received)
+	{
+		string path = Path.Combine(Path.GetTempPath(), name);
+		File.Delete(path);
+		Socket listener = new Socket(AddressFamily.Unix, SocketType.Stream, ProtocolType.IP);
+		listener.Bind(new Mono.Unix.UnixEndPoint(path));
+		listener.Listen(1);
+		Thread thread = new Thread(() =>
+		{
+			using (Socket client = listener.Accept())
+			{
+				byte[] message = new byte[size];
+				int read = 0;
+				while (read < message.Length) read += client.Receive(message, read, message.Length - read, SocketFlags.None);
+				received(message);
+				client.Send(message);
+			}
+			listener.Close();
+			File.Delete(path);
+		});
+		thread.Start();
+		return thread;
 	}
 }

@@ -6,15 +6,14 @@ using System.Resources;
 using System.IO;
 using System.Xml;
 using System.Runtime.InteropServices;
-using GfiAppFramework;
-using GfiAppFramework.UI;
-using GfiAppFramework.UI_Controls;
+using LandetroAppFramework;
+using LandetroAppFramework.UI;
+using LandetroAppFramework.UI_Controls;
 using LsapiDotnet;
 using NorveRio;
 using QuickStartDialog;
 using configieui;
 using System.Threading;
-using dialogsupport;
 
 namespace PagePartProxy
 {
@@ -363,7 +362,7 @@ namespace PagePartProxy
 				{
 				// Each action needs exactly one string parameter. The numeric action IDs are
 				// defined by the plug-in.
-				if (list.Length == 1 & (string) list[0] == "newScan")
+				if (list.Length == 1 && (string) list[0] == "newScan")
 					{
 					// New Scan 
 					string strLibrary = ID;
@@ -373,7 +372,7 @@ namespace PagePartProxy
 					ModuleCommToPlugin(strBuff);
 					}
 				
-				if (list.Length == 1 & (string) list[0] == "loadFromDB")
+				if (list.Length == 1 && (string) list[0] == "loadFromDB")
 					{
 					// Load scan fromDB
 					string strLibrary = ID;
@@ -383,7 +382,7 @@ namespace PagePartProxy
 					ModuleCommToPlugin(strBuff);
 					}
 				
-				if (list.Length == 1 & (string) list[0] == "loadFromXML")
+				if (list.Length == 1 && (string) list[0] == "loadFromXML")
 					{
 					// Load scan from XML
 					string strLibrary = ID;
@@ -393,7 +392,7 @@ namespace PagePartProxy
 					ModuleCommToPlugin(strBuff);
 					}
 				
-				if (list.Length == 1 & (string) list[0] == "saveScan")
+				if (list.Length == 1 && (string) list[0] == "saveScan")
 					{
 					// Save scan
 					string strLibrary = ID;
@@ -403,7 +402,7 @@ namespace PagePartProxy
 					ModuleCommToPlugin(strBuff);
 					}
 				
-				if (list.Length == 1 & (string) list[0] == "initWizard")
+				if (list.Length == 1 && (string) list[0] == "initWizard")
 					{
 					// Init wizard
 					QuickStartDialog.DQuickStart fQuickStart = new QuickStartDialog.DQuickStart();
@@ -411,7 +410,7 @@ namespace PagePartProxy
 					fQuickStart.ShowDialog();
 					}
 				
-				if (list.Length == 1 & (string) list[0] == "impexWizard")
+				if (list.Length == 1 && (string) list[0] == "impexWizard")
 					{
 					// ImEx wizard
 					configieui.DImportExportWizard fImExWizard = new DImportExportWizard("");
@@ -425,7 +424,7 @@ namespace PagePartProxy
 			// ScheduleScan specific operations
 			if (ID == "ScheduleScanUI")
 				{
-					if (list.Length == 1 & (string) list[0] == "newScheduledScan")
+					if (list.Length == 1 && (string) list[0] == "newScheduledScan")
 					{
 					string strLibrary = ID;
 					strLibrary = "ScheduleScanUI";
@@ -437,7 +436,7 @@ namespace PagePartProxy
 			// Check for updates specific operations
 			if (ID == "LNSSVersion")
 				{
-					if (list.Length == 1 & (string) list[0] == "checkUpdates")
+					if (list.Length == 1 && (string) list[0] == "checkUpdates")
 					{
 					string strLibrary = ID;
 					strLibrary = "LNSSVersion";
@@ -449,7 +448,7 @@ namespace PagePartProxy
 			// Program updates specific operations
 			if (ID == "ProgramUpdatesUI")
 				{
-					if (list.Length == 1 & (string) list[0] == "checkUpdates")
+					if (list.Length == 1 && (string) list[0] == "checkUpdates")
 					{
 					string strLibrary = ID;
 					strLibrary = "ProgramUpdatesUI";
@@ -1133,10 +1132,10 @@ namespace PagePartProxy
 
 		#region Component Designer generated code
 		private System.ComponentModel.IContainer components;
-		private GfiAppFramework.UI.ActionsNavigationPanel actnavActions;
-		private GfiAppFramework.UI.ActionsNavigationPanel actnavCommonTasks;
-		private GfiAppFramework.UI.ActionsNavigationPanel actnavRemediate;
-		private GfiAppFramework.UI_Controls.ActionsNavigationPanelEx actnavHelp;
+		private LandetroAppFramework.UI.ActionsNavigationPanel actnavActions;
+		private LandetroAppFramework.UI.ActionsNavigationPanel actnavCommonTasks;
+		private LandetroAppFramework.UI.ActionsNavigationPanel actnavRemediate;
+		private LandetroAppFramework.UI_Controls.ActionsNavigationPanelEx actnavHelp;
 		private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
 
 		/// <summary> 
@@ -1164,10 +1163,10 @@ namespace PagePartProxy
 		{
 			this.components = new System.ComponentModel.Container();
 			ComponentResourceManager resources = new ComponentResourceManager(typeof(PagePartProxy));
-			this.actnavCommonTasks = new GfiAppFramework.UI.ActionsNavigationPanel();
-			this.actnavActions = new GfiAppFramework.UI.ActionsNavigationPanel();
-			this.actnavRemediate = new GfiAppFramework.UI.ActionsNavigationPanel();
-			this.actnavHelp = new GfiAppFramework.UI_Controls.ActionsNavigationPanelEx();
+			this.actnavCommonTasks = new LandetroAppFramework.UI.ActionsNavigationPanel();
+			this.actnavActions = new LandetroAppFramework.UI.ActionsNavigationPanel();
+			this.actnavRemediate = new LandetroAppFramework.UI.ActionsNavigationPanel();
+			this.actnavHelp = new LandetroAppFramework.UI_Controls.ActionsNavigationPanelEx();
 			this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
 			this.navigationControl.SuspendLayout();
 			this.SuspendLayout();

@@ -4,15 +4,15 @@ using System.Text;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using System.Xml;
-using GfiAppFramework;
-using GfiAppFramework.UI;
+using LandetroAppFramework;
+using LandetroAppFramework.UI;
 using CRMIMODULELib;
 using DQuickStart = QuickStartDialog.DQuickStart;
 using DImportExportWizard = configieui.DImportExportWizard;
 
 namespace Proxy
 {
-	[GfiAppFramework.Page]
+	[LandetroAppFramework.Page]
 	public class UserControl1 : PageControl
 	{
 		//for SetWindowPos
@@ -828,9 +828,9 @@ namespace Proxy
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(UserControl1));
             this.imageList1 = new System.Windows.Forms.ImageList(this.components);
-            this.actionsNavigationPanel1 = new GfiAppFramework.UI.ActionsNavigationPanel();
-            this.actnavCommonTasks = new GfiAppFramework.UI.ActionsNavigationPanel();
-            this.pnlCredentials = new GfiAppFramework.UI.NavigationPanel();
+            this.actionsNavigationPanel1 = new LandetroAppFramework.UI.ActionsNavigationPanel();
+            this.actnavCommonTasks = new LandetroAppFramework.UI.ActionsNavigationPanel();
+            this.pnlCredentials = new LandetroAppFramework.UI.NavigationPanel();
             this.label1 = new System.Windows.Forms.Label();
             this.cbUsing = new System.Windows.Forms.ComboBox();
             this.ckUseComputerProfiles = new System.Windows.Forms.CheckBox();

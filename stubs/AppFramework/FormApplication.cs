@@ -2,7 +2,8 @@
 // window of a program, with the list of its pages beside the page area and a status bar. The
 // pages come from the program's page list, a plain XML file beside the exe named after it
 // (scanprofiles.pages.xml): <pages><page id="" assembly="" class="" caption=""/></pages>,
-// each assembly beside the exe.
+// each assembly beside the exe, and its menus: <menu caption=""><item name="" caption="" page=""
+// request="" argument=""/></menu>.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -176,6 +177,20 @@ namespace LandetroAppFramework
 					Exception inner = ex is TargetInvocationException && ex.InnerException != null ? ex.InnerException : ex;
 					LANDETROLog.LogError("Page {0} could not be created: {1}", entry.GetAttribute("id"), inner);
 				}
+			}
+			// The program's menus: each item sends its request, with its argument, to its page.
+			foreach (XmlElement group in doc.SelectNodes("/pages/menu"))
+			{
+				ToolStripMenuItem top = new ToolStripMenuItem(group.GetAttribute("caption"));
+				foreach (XmlElement item in group.SelectNodes("item"))
+				{
+					ToolStripMenuItem command = new ToolStripMenuItem(item.GetAttribute("caption"));
+					command.Name = item.GetAttribute("name");
+					XmlElement request = item;
+					command.Click += delegate { SendRequest("Framework", request.GetAttribute("page"), request.GetAttribute("request"), true, request.GetAttribute("argument")); };
+					top.DropDownItems.Add(command);
+				}
+				menu.Items.Add(top);
 			}
 		}
 

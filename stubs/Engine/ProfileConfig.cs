@@ -25,6 +25,7 @@ namespace CRMIMODULELib
 		void GetFirst(ref string name);
 		void GetNext(ref string name);
 		void GetProfileCategory(out string category);
+		void GetProfileCategoryID(out int category);
 		void GetProfileDescription(out string description);
 	}
 
@@ -77,6 +78,12 @@ namespace CRMIMODULELib
 			do current++;
 			while (current < profiles.Count && filter >= 0 && profiles[current].GetAttribute("categoryId") != filter.ToString());
 			name = current < profiles.Count ? profiles[current].GetAttribute("name") : null;
+		}
+
+		/// <summary>The profile's category number (categoryId).</summary>
+		public void GetProfileCategoryID(out int category)
+		{
+			int.TryParse(profiles[current].GetAttribute("categoryId"), out category);
 		}
 
 		public void GetProfileCategory(out string category)

@@ -103,19 +103,22 @@ namespace CRMIMODULELib
 		int LogonType { get; set; }
 		void Get(string stored, out string password);
 		void Add(string password, out string stored);
+		void Modify(string stored, string password);
 		void UseAlternateStorage(string file, string key);
 		void SaveUpdates(string key);
 	}
 
 	/// <summary>
-	/// The engine's own store keeps a password as its stored form (Base64). Another store (a file,
-	/// such as an export's lnss.dta) keeps each password under an id and opens only with the key
-	/// it was written with: with another key it holds nothing.
+	/// The engine's own store (Data\lnss.dta) keeps a password as its stored form (Base64), or
+	/// under the id it was changed under. Another store (a file, such as an export's lnss.dta)
+	/// keeps each password under an id and opens only with the key it was written with: with
+	/// another key it holds nothing.
 	/// </summary>
 	public class PasswordStorageConfigClass : PasswordStorageConfig
 	{
-		string file;
+		string file = Path.Combine(ConfigStore.DataDir, "lnss.dta");
 		XmlDocument store;
+		bool alternate;
 
 		public void Connect(string key)
 		{
@@ -124,13 +127,26 @@ namespace CRMIMODULELib
 		public void UseAlternateStorage(string file, string key)
 		{
 			this.file = file;
-			store = new XmlDocument();
-			if (File.Exists(file)) store.Load(file);
-			if (store.DocumentElement == null || store.DocumentElement.GetAttribute("key") != ConfigStore.KeyHash(key))
+			alternate = true;
+			store = Load(ConfigStore.KeyHash(key));
+		}
+
+		XmlDocument Load(string keyHash)
+		{
+			XmlDocument doc = new XmlDocument();
+			if (File.Exists(file)) doc.Load(file);
+			if (doc.DocumentElement == null || (keyHash != null && doc.DocumentElement.GetAttribute("key") != keyHash))
 			{
-				store = new XmlDocument();
-				store.AppendChild(store.CreateElement("passwords")).Attributes.Append(store.CreateAttribute("key")).Value = ConfigStore.KeyHash(key);
+				doc = new XmlDocument();
+				doc.AppendChild(doc.CreateElement("passwords"));
 			}
+			return doc;
+		}
+
+		/// <summary>The store: the one opened, else the engine's own.</summary>
+		XmlDocument Store
+		{
+			get { return store ?? (store = Load(null)); }
 		}
 
 		/// <summary>1: use the stored user and password.</summary>
@@ -140,17 +156,19 @@ namespace CRMIMODULELib
 			set { ConfigStore.Write("PasswordStorageConfig", "LogonType", value.ToString()); }
 		}
 
+		XmlElement Entry(string stored)
+		{
+			return Store.DocumentElement.ChildNodes.OfType<XmlElement>().FirstOrDefault(e => e.GetAttribute("id") == (stored ?? ""));
+		}
+
 		/// <summary>
-		/// The password kept under the id, or the one the id is the stored form of (another
-		/// installation's files hold those); an empty string where there is neither.
+		/// The password kept under the id, or the one the id is the stored form of (the engine's
+		/// own and another installation's files hold those); an empty string where there is neither.
 		/// </summary>
 		public void Get(string stored, out string password)
 		{
-			if (store != null)
-			{
-				foreach (XmlElement entry in store.DocumentElement.ChildNodes.OfType<XmlElement>())
-					if (entry.GetAttribute("id") == stored) stored = entry.GetAttribute("value");
-			}
+			XmlElement entry = Entry(stored);
+			if (entry != null) stored = entry.GetAttribute("value");
 			try
 			{
 				password = string.IsNullOrEmpty(stored) ? "" : Encoding.UTF8.GetString(Convert.FromBase64String(stored));
@@ -161,21 +179,30 @@ namespace CRMIMODULELib
 			}
 		}
 
-		/// <summary>Stores the password and gives the id it is kept under.</summary>
+		/// <summary>Stores the password and gives the id it is kept under: its stored form in the engine's own store.</summary>
 		public void Add(string password, out string stored)
 		{
 			stored = Convert.ToBase64String(Encoding.UTF8.GetBytes(password ?? ""));
-			if (store == null) return;
+			if (!alternate) return;
 			XmlElement entry = (XmlElement)store.DocumentElement.AppendChild(store.CreateElement("password"));
 			entry.SetAttribute("value", stored);
 			stored = Guid.NewGuid().ToString().ToUpper();
 			entry.SetAttribute("id", stored);
 		}
 
+		/// <summary>Keeps another password under the id.</summary>
+		public void Modify(string stored, string password)
+		{
+			XmlElement entry = Entry(stored) ?? (XmlElement)Store.DocumentElement.AppendChild(Store.CreateElement("password"));
+			entry.SetAttribute("id", stored ?? "");
+			entry.SetAttribute("value", Convert.ToBase64String(Encoding.UTF8.GetBytes(password ?? "")));
+		}
+
 		public void SaveUpdates(string key)
 		{
 			if (store == null) return;
-			store.DocumentElement.SetAttribute("key", ConfigStore.KeyHash(key));
+			if (alternate) store.DocumentElement.SetAttribute("key", ConfigStore.KeyHash(key));
+			Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(file)));
 			store.Save(file);
 		}
 	}
@@ -186,6 +213,9 @@ namespace CRMIMODULELib
 		void DisconnectSnapshot();
 		void SetProfile(string profile, int flags);
 		void GetString(string name, out string value);
+		void SetString(string name, string value);
+		void GetInteger(string name, out int value);
+		void SetInteger(string name, int value);
 	}
 
 	/// <summary>
@@ -213,6 +243,25 @@ namespace CRMIMODULELib
 		public void GetString(string name, out string value)
 		{
 			value = profile != null ? profile.GetAttribute(name) : ConfigStore.Read("OptionConfig", name, "");
+		}
+
+		/// <summary>Sets a global option (written at once).</summary>
+		public void SetString(string name, string value)
+		{
+			ConfigStore.Write("OptionConfig", name, value ?? "");
+		}
+
+		/// <summary>The option as a number; 0 where it is not set.</summary>
+		public void GetInteger(string name, out int value)
+		{
+			string text;
+			GetString(name, out text);
+			int.TryParse(text, out value);
+		}
+
+		public void SetInteger(string name, int value)
+		{
+			SetString(name, value.ToString());
 		}
 	}
 

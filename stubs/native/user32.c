@@ -19,3 +19,30 @@ intptr_t SendMessageW(void *window, unsigned int message, intptr_t wparam, const
 {
     return 0;
 }
+
+/* The plug-in tools' windows are not here: placing, focusing and repainting them is taken as
+   done. */
+int SetWindowPos(void *window, void *after, int x, int y, int width, int height, unsigned int flags)
+{
+    return 1;
+}
+
+void *SetFocus(void *window)
+{
+    return 0;
+}
+
+int ShowWindow(void *window, int show)
+{
+    return 0;
+}
+
+int InvalidateRgn(void *window, void *region, int erase)
+{
+    return 1;
+}
+
+int UpdateWindow(void *window)
+{
+    return 1;
+}
