@@ -18,8 +18,24 @@ public class RecordingPage : PageControl
 	}
 }
 
-public class FrameworkTests
+public class FrameworkTests : IDisposable
 {
+	readonly string dataDir = TestEnvironment.TempDir("data");
+
+	/// <summary>The console's pages write the settings they load: they get a data folder of their own.</summary>
+	public FrameworkTests()
+	{
+		foreach (string file in Directory.GetFiles(Path.Combine(TestEnvironment.BinDir, "Data"), "*.xml"))
+			File.Copy(file, Path.Combine(dataDir, Path.GetFileName(file)));
+		Environment.SetEnvironmentVariable("LANDETRO_DATA", dataDir);
+	}
+
+	public void Dispose()
+	{
+		Environment.SetEnvironmentVariable("LANDETRO_DATA", null);
+		Directory.Delete(dataDir, true);
+	}
+
 	/// <summary>The console's own page list, plus a recording page under the given id.</summary>
 	static string PageList(string recordingId)
 	{

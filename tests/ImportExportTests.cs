@@ -13,6 +13,8 @@ public class ImportExportTests : IDisposable
 	readonly string source = TestEnvironment.TempDir("source");
 	readonly string target = TestEnvironment.TempDir("target");
 	readonly string package;
+	// The internal settings are imported into the programs' own data folder: the test puts it back.
+	readonly string programSettings = File.ReadAllText(Path.Combine(TestEnvironment.BinDir, "Data", "settings.xml"));
 
 	public ImportExportTests()
 	{
@@ -31,6 +33,7 @@ public class ImportExportTests : IDisposable
 
 	public void Dispose()
 	{
+		File.WriteAllText(Path.Combine(TestEnvironment.BinDir, "Data", "settings.xml"), programSettings);
 		Environment.SetEnvironmentVariable("LANDETRO_DATA", null);
 		Directory.Delete(source, true);
 		Directory.Delete(target, true);

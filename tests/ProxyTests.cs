@@ -57,16 +57,6 @@ public class ProxyTests : IDisposable
 
 	static readonly string[] Scanner = { "idSecurityScanner", "PagePartProxy.dll", "PagePartProxy.PagePartProxy" };
 
-	/// <summary>Sends a plug-in's window message to the page, its text behind LParam.</summary>
-	static void Message(Control page, int message, int wParam, string text)
-	{
-		IntPtr lParam = text == null ? IntPtr.Zero : Marshal.StringToHGlobalAnsi(text);
-		Type xplat = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI");
-		Type msg = typeof(Control).Assembly.GetType("System.Windows.Forms.Msg");
-		xplat.GetMethod("SendMessage", BindingFlags.NonPublic | BindingFlags.Static, null, new[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null)
-			.Invoke(null, new object[] { page.Handle, Enum.ToObject(msg, message), new IntPtr(wParam), lParam });
-	}
-
 	/// <summary>Answers the next modal dialog with the action; returns its type and text.</summary>
 	Func<string> Answer(Func<Form, DialogResult> action)
 	{
@@ -90,9 +80,9 @@ public class ProxyTests : IDisposable
 		{
 			console.SendRequest("idRecorder", "idSecurityScanner", "ReGenerateActionsList", true);
 			Control page = console.Pages[0];
-			Message(page, 1037, 1, "scanning");
+			TestEnvironment.SendMessage(page, 1037, 1, "scanning");
 			console.SendRequest("idRecorder", "idRecorder", "none", true);
-			Message(page, 1037, 1, "later");
+			TestEnvironment.SendMessage(page, 1037, 1, "later");
 			status = Panes(console)[1].Text;
 		}, Scanner);
 
@@ -154,10 +144,10 @@ public class ProxyTests : IDisposable
 		{
 			Control page = console.Pages[0];
 			console.SendRequest("idRecorder", "idSecurityScanner", "select", false);
-			Message(page, 1044, 0, null);
+			TestEnvironment.SendMessage(page, 1044, 0, null);
 			prompt = Answer(dialog => DialogResult.No);
 			whileRunning = console.SendRequest("idRecorder", "idSecurityScanner", "CanClose", false);
-			Message(page, 1044, 1, null);
+			TestEnvironment.SendMessage(page, 1044, 1, null);
 			afterwards = console.SendRequest("idRecorder", "idSecurityScanner", "CanClose", false);
 		}, "idSecurityScanner", "PagePartProxy.dll", "PagePartProxy.PagePartProxy", "deploypatchesui", "PagePartProxy.dll", "PagePartProxy.PagePartProxy");
 
@@ -196,14 +186,14 @@ public class ProxyTests : IDisposable
 		{
 			Control page = console.Pages[0];
 			console.SendRequest("idRecorder", "idSecurityScanner", "select", true);
-			Message(page, 1037, 2, "10 hosts");
-			Message(page, 1038, 0, "<module><call module=\"SecurityScannerUI\" method=\"Scan\"/></module>");
-			Message(page, 1039, 0, null);
-			Message(page, 1042, 0, "<scan/>");
-			Message(page, 1043, 0, null);
-			Message(page, 1046, 0, null);
+			TestEnvironment.SendMessage(page, 1037, 2, "10 hosts");
+			TestEnvironment.SendMessage(page, 1038, 0, "<module><call module=\"SecurityScannerUI\" method=\"Scan\"/></module>");
+			TestEnvironment.SendMessage(page, 1039, 0, null);
+			TestEnvironment.SendMessage(page, 1042, 0, "<scan/>");
+			TestEnvironment.SendMessage(page, 1043, 0, null);
+			TestEnvironment.SendMessage(page, 1046, 0, null);
 			console.MainForm.Text = "";
-			Message(page, 1047, 0, "<licence/>");
+			TestEnvironment.SendMessage(page, 1047, 0, "<licence/>");
 			panes = Panes(console).Select(p => p.Text).ToArray();
 			title = console.MainForm.Text;
 		}, "idSecurityScanner", "PagePartProxy.dll", "PagePartProxy.PagePartProxy", "idAppsInventory", "Security.Tests.exe", "RecordingPage",

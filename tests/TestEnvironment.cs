@@ -200,4 +200,14 @@ static class TestEnvironment
 		thread.Start();
 		return thread;
 	}
+
+	/// <summary>Sends a window message to the control, as a native tool posts it, its text behind LParam.</summary>
+	public static void SendMessage(Control control, int message, int wParam, string text)
+	{
+		IntPtr lParam = text == null ? IntPtr.Zero : System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(text);
+		Type xplat = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI");
+		Type msg = typeof(Control).Assembly.GetType("System.Windows.Forms.Msg");
+		xplat.GetMethod("SendMessage", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static, null, new[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null)
+			.Invoke(null, new object[] { control.Handle, Enum.ToObject(msg, message), new IntPtr(wParam), lParam });
+	}
 }

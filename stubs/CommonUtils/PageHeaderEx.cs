@@ -1,5 +1,5 @@
-// Stand-in for gfiappframeworkex.PageHeaderEx: a page's title band, with its image, title (Text)
-// and description.
+// Stand-in for gfiappframeworkex: PageHeaderEx, a page's title band, with its image, title (Text)
+// and description; BorderedPanelEx, a panel with a thin border.
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -35,6 +35,16 @@ namespace gfiappframeworkex
 				e.Graphics.DrawString(Text, TitleFont, title, left, 8);
 			if (!string.IsNullOrEmpty(Description))
 				e.Graphics.DrawString(Description, DescriptionFont, SystemBrushes.ControlText, left, 12 + TitleFont.Height);
+		}
+	}
+
+	/// <summary>A panel with a thin border.</summary>
+	public class BorderedPanelEx : Panel
+	{
+		protected override void OnPaint(PaintEventArgs e)
+		{
+			base.OnPaint(e);
+			ControlPaint.DrawBorder(e.Graphics, ClientRectangle, SystemColors.ControlDark, ButtonBorderStyle.Solid);
 		}
 	}
 }

@@ -3,11 +3,8 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using System.Drawing;
 using LandetroAppFramework.UI;
-using LandetroAppFramework.Data;
 using LandetroAppFramework;
 using Microsoft.Win32;
-using LandetroSS_CRMI_Component.Interfaces;
-using LandetroSS_CRMI_Component;
 namespace StartScanUI
 {
 	public partial class StartScanUI : PageControl

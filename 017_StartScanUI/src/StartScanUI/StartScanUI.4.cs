@@ -5,8 +5,8 @@ namespace StartScanUI
     using System.Text;
     using System.Windows.Forms;
     using System.Globalization;
-    using GfiAppFramework;
-    using GfiAppFramework.UI;
+    using LandetroAppFramework;
+    using LandetroAppFramework.UI;
     using NorveRio;
     using CRMIMODULELib;
 

@@ -8,7 +8,6 @@ namespace StartScanUI
 	using LandetroAppFramework;
 	using LandetroAppFramework.UI;
 
-	using LSSeLib;
 
 	using CRMIMODULELib;
 
@@ -126,6 +125,7 @@ namespace StartScanUI
 					}
 					else if (buffer == "ChangeRememberCredentials")
 					{
+						Loaded = false;
 						OptionConfig cfg = new OptionConfigClass();
 						cfg.ConnectToSnapshot("");
 						int value = 0;
@@ -140,9 +140,11 @@ namespace StartScanUI
 						{
 							cbRememberCredentials.Checked = false;
 						}
+						Loaded = true;
 					}
 					else if (buffer == "ChangeUseComputerProfiles")
 					{
+						Loaded = false;
 						OptionConfig cfg = new OptionConfigClass();
 						cfg.ConnectToSnapshot("");
 						int value = 0;
@@ -157,6 +159,7 @@ namespace StartScanUI
 						{
 							cbUseComputerProfiles.Checked = true;
 						}
+						Loaded = true;
 					}
 					else if (buffer == "ChangeScanProgress")
 					{
@@ -512,10 +515,10 @@ namespace StartScanUI
 				// Progress is reset first so no values from an earlier scan show when page 2
 				// appears.
 				ChangescanProgress(0, 0, 0);
-				lblStopScan.Text = Properties.Resources.IDS_ScanStop;
+				lblStopScan.Text = Properties.Resources.IDS_btnStop;
 				lblStopScan.Enabled = true;
 				imgStopScan.Enabled = true;
-				btnStopScan.Text = Properties.Resources.IDS_ScanStop;
+				btnStopScan.Text = Properties.Resources.IDS_btnStop;
 				btnStopScan.Enabled = true;
 				pnlStopScan.Enabled = true;
 				btnScan.Enabled = true;
