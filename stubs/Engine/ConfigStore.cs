@@ -1,6 +1,7 @@
 // Stand-in for the scanning engine's configuration store that the CRMIMODULELib COM classes sit
 // on: one settings file, Data\settings.xml beside the programs, one element per config class and
-// one attribute per property. What one page or dialog writes, the next one reads.
+// one attribute per property; and XmlStore, a config class kept in a file of its own. What one page
+// or dialog writes, the next one reads.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -24,24 +25,6 @@ namespace CRMIMODULELib
 			if (File.Exists(FilePath)) doc.Load(FilePath);
 			else doc.AppendChild(doc.CreateElement("settings"));
 			return doc;
-		}
-
-		/// <summary>A data file, or an empty one with this root element where it is missing.</summary>
-		public static XmlDocument Document(string file, string root)
-		{
-			XmlDocument doc = new XmlDocument();
-			string path = Path.Combine(DataDir, file);
-			if (File.Exists(path)) doc.Load(path);
-			else doc.AppendChild(doc.CreateElement(root));
-			return doc;
-		}
-
-		/// <summary>The elements of a data file that the path selects; none where the file is missing.</summary>
-		public static List<XmlElement> Elements(string file, string xpath)
-		{
-			List<XmlElement> elements = new List<XmlElement>();
-			foreach (XmlElement element in Document(file, "none").SelectNodes(xpath)) elements.Add(element);
-			return elements;
 		}
 
 		public static string Read(string section, string name, string defaultValue)
