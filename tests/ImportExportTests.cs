@@ -23,8 +23,9 @@ public class ImportExportTests : IDisposable
 			File.Copy(Path.Combine(TestEnvironment.BinDir, "Data", file), Path.Combine(source, file));
 		File.WriteAllText(Path.Combine(source, "computerprofiles.xml"), "<computerprofiles><computer name=\"SERVER1\"><Logon type=\"1\" Username=\"admin\" Password=\"" + Stored("secret") + "\" /><computer enabled=\"1\" /></computer></computerprofiles>");
 		File.WriteAllText(Path.Combine(source, "schedulescans.xml"), "<schedulescans MailTo=\"admin@localhost\" MailUser=\"mailer\" MailPassword=\"mailpw\" SaveToXml=\"1\">" +
-			"<scan id=\"4\" target=\"HOSTA\" name=\"HOSTA\" profile=\"Full Scan\" enabled=\"1\" autodeploy_patches=\"1\" data1=\"scanuser\" data2=\"scanpw\" guid3=\"deployuser\" guid4=\"deploypw\" description_text=\"nightly\" recurrence=\"2\" /></schedulescans>");
-		File.WriteAllText(Path.Combine(source, "autoremediation.xml"), "<autoremediation><application name=\"Bad Game\" version=\"2.1\" publisher=\"Toys\" validated=\"1\" /><patch name=\"Update 1_0\" /><property name=\"AutoApprovePatches\" value=\"1\" /></autoremediation>");
+			"<scan id=\"4\" target=\"HOSTA\" name=\"HOSTA\" profile=\"Full Scan\" enabled=\"1\" autodeploy_patches=\"1\" data1=\"scanuser\" data2=\"scanpw\" guid3=\"deployuser\" guid4=\"deploypw\" description_text=\"nightly\" recurrence=\"2\" />" +
+			"<scan id=\"6\" target=\"HOSTB\" name=\"HOSTB\" profile=\"Quick Scan\" enabled=\"0\" recurrence=\"3\" /></schedulescans>");
+		File.WriteAllText(Path.Combine(source, "autoremediation.xml"), "<autoremediation><application name=\"Bad Game\" version=\"2.1\" publisher=\"Toys\" validated=\"1\" /><application name=\"Toolbar\" version=\"1.0\" publisher=\"Ads\" validated=\"0\" /><patch name=\"Update 1_0\" /><property name=\"AutoApprovePatches\" value=\"1\" /></autoremediation>");
 		File.WriteAllText(Path.Combine(source, "patchautodownload.xml"), "<patchautodownload Threads=\"4\" />");
 		string key;
 		using (SHA256 sha = SHA256.Create()) key = Convert.ToBase64String(sha.ComputeHash(Encoding.UTF8.GetBytes("<PASSWORD_STORAGE_KEY>")));
@@ -69,9 +70,9 @@ public class ImportExportTests : IDisposable
 		Assert.Contains("value=\"High\"", Target("filters.xml"));
 		Assert.Contains("Username=\"admin\" Password=\"" + Stored("secret") + "\"", Target("computerprofiles.xml").Replace("\r", ""));
 		foreach (string value in new[] { "MailTo=\"admin@localhost\"", "MailUser=\"mailer\"", "MailPassword=\"mailpw\"", "SaveToXml=\"1\"", "target=\"HOSTA\"", "profile=\"Full Scan\"",
-			"data1=\"scanuser\"", "data2=\"scanpw\"", "guid3=\"deployuser\"", "guid4=\"deploypw\"", "description_text=\"nightly\"" })
+			"data1=\"scanuser\"", "data2=\"scanpw\"", "guid3=\"deployuser\"", "guid4=\"deploypw\"", "description_text=\"nightly\"", "target=\"HOSTB\"", "profile=\"Quick Scan\"" })
 			Assert.Contains(value, Target("schedulescans.xml"));
-		foreach (string value in new[] { "name=\"Bad Game\" version=\"2.1\" publisher=\"Toys\" validated=\"1\"", "name=\"Update 1_0\"", "name=\"AutoApprovePatches\" value=\"1\"" })
+		foreach (string value in new[] { "name=\"Bad Game\" version=\"2.1\" publisher=\"Toys\" validated=\"1\"", "name=\"Toolbar\" version=\"1.0\" publisher=\"Ads\" validated=\"0\"", "name=\"Update 1_0\"", "name=\"AutoApprovePatches\" value=\"1\"" })
 			Assert.Contains(value, Target("autoremediation.xml"));
 		Assert.Contains("Threads=\"4\"", Target("patchautodownload.xml"));
 		Assert.Contains("SqlServer=\"DBHOST\"", Target("database.xml"));

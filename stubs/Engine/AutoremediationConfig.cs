@@ -60,7 +60,7 @@ namespace CRMIMODULELib
 			XmlElement application = Find(Root, "application", name).Find(a => a.GetAttribute("version") == version && a.GetAttribute("publisher") == publisher);
 			if (application == null)
 			{
-				application = Child(Root, "application", null);
+				application = Add(Root, "application");
 				application.SetAttribute("name", name);
 				application.SetAttribute("version", version);
 				application.SetAttribute("publisher", publisher);

@@ -100,9 +100,15 @@ namespace CRMIMODULELib
 		{
 			List<XmlElement> found = Find(parent, kind, name);
 			if (found.Count > 0) return found[0];
-			XmlElement element = config.CreateElement(kind);
+			XmlElement element = Add(parent, kind);
 			if (name != null) element.SetAttribute("name", name);
-			return (XmlElement)parent.AppendChild(element);
+			return element;
+		}
+
+		/// <summary>A new element of this kind, after the parent's others.</summary>
+		protected XmlElement Add(XmlElement parent, string kind)
+		{
+			return (XmlElement)parent.AppendChild(config.CreateElement(kind));
 		}
 
 		protected void Save()

@@ -76,7 +76,7 @@ namespace CRMIMODULELib
 
 		public void AddFilter()
 		{
-			filter = (XmlElement)Root.AppendChild(config.CreateElement("filter"));
+			filter = Add(Root, "filter");
 		}
 
 		public void RemoveFilter(string name)
@@ -110,7 +110,7 @@ namespace CRMIMODULELib
 
 		public void AddQuery()
 		{
-			query = (XmlElement)filter.AppendChild(config.CreateElement("query"));
+			query = Add(filter, "query");
 		}
 
 		public string CurQueryName { get { return query.GetAttribute("name"); } set { query.SetAttribute("name", value); } }

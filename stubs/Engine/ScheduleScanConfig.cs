@@ -54,7 +54,7 @@ namespace CRMIMODULELib
 		{
 			id = 1;
 			foreach (XmlElement scan in Find(Root, "scan", null)) id = System.Math.Max(id, uint.Parse(scan.GetAttribute("id")) + 1);
-			XmlElement added = Child(Root, "scan", null);
+			XmlElement added = Add(Root, "scan");
 			added.SetAttribute("id", id.ToString());
 			added.SetAttribute("target", target);
 			added.SetAttribute("name", target);
