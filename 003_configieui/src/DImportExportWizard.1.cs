@@ -396,17 +396,12 @@ namespace configieui
 			string strFilter = "";
 			int exists;
 			filters.MoveToFirstFilter(ref strFilter);
-			List<string> names = new List<string>();
 			while (strFilter != null && strFilter != "")
 			{
-				names.Add(strFilter);
-				filters.MoveNextFilter(ref strFilter);
-			}
-			foreach (string strName in names)
-			{
-				filters.MoveToFilter(strName, out exists);
+				filters.MoveToFilter(strFilter, out exists);
 				int nCategory = Math.Max(0, Math.Min(filters.CurFilterCategory, categories.Length - 1));
-				AddTreeNode(GroupNode(parentNode, categories[nCategory], 11), strName, null, 12);
+				AddTreeNode(GroupNode(parentNode, categories[nCategory], 11), strFilter, null, 12);
+				filters.MoveNextFilter(ref strFilter);
 			}
 		}
 

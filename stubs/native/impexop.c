@@ -132,19 +132,32 @@ static void add_line(item_file *f, int at, char *line)
     else free(line);
 }
 
+/* The path of an operations database's file of this kind. */
+static void database_file(const char *folder, int kind, char *out, size_t cap)
+{
+    snprintf(out, cap, "%s%s", folder, FILES[kind]);
+}
+
+/* Reads an operations database's three files into live. */
+static void read_database(const char *folder)
+{
+    char item_path[4200];
+    for (int k = 0; k < 3; k++)
+    {
+        database_file(folder, k, item_path, sizeof item_path);
+        read_items(item_path, &live[k]);
+    }
+}
+
 /* openMode 1 reads the XML for an import; 0 starts a new XML for an export. 0: done, 1: the XML
    can't be read. */
 int InitializeImpex(const uint16_t *mdb, const uint16_t *file, int mode)
 {
-    char path[4096], item_path[4200];
+    char path[4096];
     to_path(mdb, path, sizeof path);
     ops_folder(path, live_dir, sizeof live_dir);
     to_path(file, xml_path, sizeof xml_path);
-    for (int k = 0; k < 3; k++)
-    {
-        snprintf(item_path, sizeof item_path, "%s%s", live_dir, FILES[k]);
-        read_items(item_path, &live[k]);
-    }
+    read_database(live_dir);
     writing = mode == 0;
     if (writing) { free_file(&xml); xml.head[0] = 0; return 0; }
     return read_items(xml_path, &xml) ? 0 : 1;
@@ -179,7 +192,7 @@ int FinalizeImpex(int op)
     else
         for (int k = 0; k < 3; k++)
         {
-            snprintf(item_path, sizeof item_path, "%s%s", live_dir, FILES[k]);
+            database_file(live_dir, k, item_path, sizeof item_path);
             ok &= write_items(item_path, &live[k], ROOTS[k]);
         }
     return ok ? 0 : 1;
@@ -188,15 +201,14 @@ int FinalizeImpex(int op)
 /* Writes all the items of an operations database into one XML. */
 int ExportAll(const uint16_t *mdb, const uint16_t *file)
 {
-    char path[4096], folder[4096], item_path[4200];
+    char path[4096], folder[4096];
     item_file all = { { 0 }, 0, "" };
     to_path(mdb, path, sizeof path);
     ops_folder(path, folder, sizeof folder);
     to_path(file, path, sizeof path);
+    read_database(folder);
     for (int k = 0; k < 3; k++)
     {
-        snprintf(item_path, sizeof item_path, "%s%s", folder, FILES[k]);
-        read_items(item_path, &live[k]);
         for (int i = 0; i < live[k].count && all.count < MAX_LINES; i++) all.lines[all.count++] = strdup(live[k].lines[i]);
         free_file(&live[k]);
     }

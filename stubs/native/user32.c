@@ -15,11 +15,6 @@ intptr_t SendMessage(void *window, unsigned int message, intptr_t wparam, const 
     return 0;
 }
 
-intptr_t SendMessageW(void *window, unsigned int message, intptr_t wparam, const void *lparam)
-{
-    return 0;
-}
-
 /* The plug-in tools' windows are not here: placing, focusing and repainting them is taken as
    done. */
 int SetWindowPos(void *window, void *after, int x, int y, int width, int height, unsigned int flags)
