@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Xml;
 using LandetroAppFramework;
 using LandetroAppFramework.UI;
@@ -25,9 +26,7 @@ public class FrameworkTests : IDisposable
 	/// <summary>The console's pages write the settings they load: they get a data folder of their own.</summary>
 	public FrameworkTests()
 	{
-		foreach (string file in Directory.GetFiles(Path.Combine(TestEnvironment.BinDir, "Data"), "*.xml"))
-			File.Copy(file, Path.Combine(dataDir, Path.GetFileName(file)));
-		Environment.SetEnvironmentVariable("LANDETRO_DATA", dataDir);
+		TestEnvironment.UseData(dataDir, Directory.GetFiles(Path.Combine(TestEnvironment.BinDir, "Data"), "*.xml").Select(Path.GetFileName).ToArray());
 	}
 
 	public void Dispose()

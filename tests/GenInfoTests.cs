@@ -15,10 +15,8 @@ public class GenInfoTests : IDisposable
 	/// <summary>The shipped profiles, with Missing Patches active.</summary>
 	public GenInfoTests()
 	{
-		File.Copy(Path.Combine(TestEnvironment.BinDir, "Data", "profiles.xml"), Path.Combine(dataDir, "profiles.xml"));
+		TestEnvironment.UseData(dataDir, "profiles.xml", "helptopics.xml");
 		File.WriteAllText(Path.Combine(dataDir, "settings.xml"), "<settings><ProfileConfig ActiveProfile=\"Missing Patches\" /></settings>");
-		File.Copy(Path.Combine(TestEnvironment.BinDir, "Data", "helptopics.xml"), Path.Combine(dataDir, "helptopics.xml"));
-		Environment.SetEnvironmentVariable("LANDETRO_DATA", dataDir);
 		Environment.SetEnvironmentVariable("LANDETRO_LOGDIR", logDir);
 		File.Delete(generated);
 		RecordingPage.Requests.Clear();

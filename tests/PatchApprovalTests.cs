@@ -34,11 +34,9 @@ public class PatchApprovalTests : IClassFixture<PatchApprovalRun>, IDisposable
 	public PatchApprovalTests(PatchApprovalRun run)
 	{
 		output = run.Output;
-		foreach (string file in new[] { "profiles.xml", "helptopics.xml" })
-			File.Copy(Path.Combine(TestEnvironment.BinDir, "Data", file), Path.Combine(dataDir, file));
+		TestEnvironment.UseData(dataDir, "profiles.xml", "helptopics.xml");
 		File.WriteAllText(Path.Combine(dataDir, "schedulescans.xml"), "<schedulescans><scan id=\"3\" target=\"HOSTA\" profile=\"Software Audit\" enabled=\"1\" autodeploy_patches=\"1\" />" +
 			"<scan id=\"7\" target=\"HOSTB\" profile=\"Missing Patches\" enabled=\"1\" autodeploy_SP=\"1\" description_text=\"weekly\" /></schedulescans>");
-		Environment.SetEnvironmentVariable("LANDETRO_DATA", dataDir);
 		RecordingPage.Requests.Clear();
 	}
 

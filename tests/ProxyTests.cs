@@ -21,9 +21,7 @@ public class ProxyTests : IDisposable
 	public ProxyTests()
 	{
 		Environment.SetEnvironmentVariable("LANDETRO_LOGDIR", logDir);
-		foreach (string file in new[] { "profiles.xml", "settings.xml" })
-			File.Copy(Path.Combine(TestEnvironment.BinDir, "Data", file), Path.Combine(dataDir, file));
-		Environment.SetEnvironmentVariable("LANDETRO_DATA", dataDir);
+		TestEnvironment.UseData(dataDir, "profiles.xml", "settings.xml");
 		RecordingPage.Requests.Clear();
 	}
 

@@ -17,9 +17,7 @@ public class StartScanTests : IDisposable
 
 	public StartScanTests()
 	{
-		foreach (string file in new[] { "profiles.xml", "settings.xml", "helptopics.xml" })
-			File.Copy(Path.Combine(TestEnvironment.BinDir, "Data", file), Path.Combine(dataDir, file));
-		Environment.SetEnvironmentVariable("LANDETRO_DATA", dataDir);
+		TestEnvironment.UseData(dataDir, "profiles.xml", "settings.xml", "helptopics.xml");
 		Environment.SetEnvironmentVariable("LANDETRO_LOGDIR", logDir);
 		RecordingPage.Requests.Clear();
 	}

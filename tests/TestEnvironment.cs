@@ -94,16 +94,22 @@ static class TestEnvironment
 		return path;
 	}
 
+	/// <summary>Makes the folder the programs' data folder, with these of the shipped data files.</summary>
+	public static void UseData(string dataDir, params string[] shippedFiles)
+	{
+		foreach (string file in shippedFiles)
+			File.Copy(Path.Combine(BinDir, "Data", file), Path.Combine(dataDir, file));
+		Environment.SetEnvironmentVariable("LANDETRO_DATA", dataDir);
+	}
+
 	/// <summary>
 	/// A data folder with the shipped profiles and settings, the profiles' application entries
 	/// given, and a scanned computer with two applications, Editor 1.0 and Bad Game 2.1.
 	/// </summary>
 	public static void UseInventoryData(string dataDir, string applications)
 	{
-		foreach (string file in new[] { "profiles.xml", "settings.xml", "helptopics.xml" })
-			File.Copy(Path.Combine(BinDir, "Data", file), Path.Combine(dataDir, file));
+		UseData(dataDir, "profiles.xml", "settings.xml", "helptopics.xml");
 		File.WriteAllText(Path.Combine(dataDir, "applications.xml"), "<applications>" + applications + "</applications>");
-		Environment.SetEnvironmentVariable("LANDETRO_DATA", dataDir);
 		using (Mono.Data.Sqlite.SqliteConnection db = ADODB.ScanResultsDatabase.Open("Data Source=" + Path.Combine(dataDir, "scanresults.db")))
 		using (Mono.Data.Sqlite.SqliteCommand insert = new Mono.Data.Sqlite.SqliteCommand("INSERT INTO Scan VALUES (1, '127.0.0.5', 'HOSTA');" +
 			"INSERT INTO AppsInstalled VALUES (1, 'Editor', '1.0', 'Acme'), (1, 'Bad Game', '2.1', 'Toys');", db))
