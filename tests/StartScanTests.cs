@@ -58,11 +58,11 @@ public class StartScanTests : IDisposable
 
 	[Theory]
 	[InlineData("lblQuickScanLink_Click", "QuickScanStartScanUI")]
-	[InlineData("lblFullScanLink_Click", "ChangeProfileStartScanUI value=\"Full\"|FullScanNewLayout")]
+	[InlineData("lblFullScanLink_Click", "ChangeProfileStartScanUI value=\"Full Scan\"|FullScanNewLayout")]
 	[InlineData("lblLaunchLocalScan_Click", "ChangeProfileStartScanUI value=\"Quick Scan\"|LocalHostScan")]
-	[InlineData("CustomPanelScanFullLocal_Click", "ChangeProfileStartScanUI value=\"Full\"|LocalHostScan")]
+	[InlineData("CustomPanelScanFullLocal_Click", "ChangeProfileStartScanUI value=\"Full Scan\"|LocalHostScan")]
 	[InlineData("lblLaunchNetworkScan_Click", "ChangeProfileStartScanUI value=\"Quick Scan\"|CompleteNetworkScan")]
-	[InlineData("customPanelFullScanEntireNetwork_Click", "ChangeProfileStartScanUI value=\"Full\"|CompleteNetworkScan")]
+	[InlineData("customPanelFullScanEntireNetwork_Click", "ChangeProfileStartScanUI value=\"Full Scan\"|CompleteNetworkScan")]
 	[InlineData("lblLaunchCustomScan_Click", "CustomScan")]
 	[InlineData("lblLaunchScheduleScan_Click", "ScheduleScanStartScanUI")]
 	public void EachStartTileSendsItsRequestWithItsProfile(string tile, string expected)
@@ -124,6 +124,7 @@ public class StartScanTests : IDisposable
 	{
 		string[] progress = null, summary = null;
 		bool[] views = null;
+		bool fits = false;
 		WithPage((console, page) =>
 		{
 			Control scanner = console.Pages.First(p => p.ID == "idSecurityScanner");
@@ -131,9 +132,11 @@ public class StartScanTests : IDisposable
 			FromScanner(scanner, "ScanStatus", "1", "Full scan", "Full Scan", "HOSTA", "1", "00:05:00");
 			FromScanner(scanner, "ScanTarget", "3");
 			FromScanner(scanner, "ChangeScanProgress", "40", "2", "1");
-			FromScanner(scanner, "ChangeProcessedItems", "7");
+			FromScanner(scanner, "ChangeProcessedItems", "4096");
 			FromScanner(scanner, "ChangeEstimatedTime", "00:03:00");
 			views = new[] { Field<Control>(page, "panelPage1").Visible, Field<Control>(page, "panelPage2").Visible };
+			Label items = Field<Label>(page, "lblProgressItems");
+			fits = TextRenderer.MeasureText(items.Text, items.Font).Width <= items.Width;
 			progress = new[] { text("lblScanTypeValue"), text("lblScanProfilesValue"), text("lblCredentialsValue"), text("lblEstimatedScanTimeValue"), text("lblTargetComputersValue"),
 				text("lblScannedComputers"), text("lblRespondedComputers"), text("lblProgressItems"), Field<ProgressBar>(page, "progressBarMin").Value.ToString(), text("btnStopScan") };
 			FromScanner(scanner, "StopedByUser");
@@ -142,13 +145,15 @@ public class StartScanTests : IDisposable
 			summary = new[] { Field<Control>(page, "panelPage3").Visible.ToString(), text("lblScanSummaryDuration"), text("lblScanSummaryComputersScanedValue"), text("lblMissingSecurityUpdates"),
 				text("lblProcessedItems"), text("lblScanCompleted") };
 			FromScanner(scanner, "NewScan");
-			summary = summary.Concat(new[] { Field<Control>(page, "panelPage1").Visible.ToString() }).ToArray();
+			Field<ComboBox>(page, "cbUsing").SelectedIndex = 3;
+			summary = summary.Concat(new[] { Field<Control>(page, "panelPage1").Visible.ToString(), Field<Control>(page, "edPrivateKeyFile").Enabled.ToString() }).ToArray();
 		}, Scanner);
 
 		Assert.Equal(new[] { false, true }, views);
-		Assert.Equal(new[] { "Full scan", "Full Scan", "Alternative", "00:03:00", "Computers to be scanned: 3", "Scanned computers: 2", "Responded computers: 1", "(Processed items: 7)", "40", "Stop",
+		Assert.Equal(new[] { "Full scan", "Full Scan", "Alternative", "00:03:00", "Computers to be scanned: 3", "Scanned computers: 2", "Responded computers: 1", "(Processed items: 4096)", "40", "Stop",
 			"Shutting down Scan.", "False" }, progress);
-		Assert.Equal(new[] { "True", "00:04:10", "3", "4", "Processed items: 9", "Scan Progress Aborted By Request", "True" }, summary);
+		Assert.True(fits);
+		Assert.Equal(new[] { "True", "00:04:10", "3", "4", "Processed items: 9", "Scan Progress Aborted By Request", "True", "True" }, summary);
 	}
 
 	[Fact]
@@ -164,10 +169,10 @@ public class StartScanTests : IDisposable
 					"<module><call method=\"" + message[0] + "\"><params>" + (message.Length > 1 ? "<param value=\"" + message[1] + "\"/>" : "") + "</params></call></module>");
 			shown = new[] { Field<ComboBox>(page, "cmbTarget").Text, Field<ComboBox>(page, "cmbProfile").Text, Field<ComboBox>(page, "cbUsing").SelectedIndex.ToString(),
 				Field<TextBox>(page, "edUsername").Text, Field<TextBox>(page, "edPassword").Text, Field<CheckBox>(page, "cbRememberCredentials").Checked.ToString(),
-				Field<CheckBox>(page, "cbUseComputerProfiles").Checked.ToString() };
+				Field<CheckBox>(page, "cbUseComputerProfiles").Checked.ToString(), Field<TextBox>(page, "edPassword").PasswordChar.ToString() };
 		});
 
-		Assert.Equal(new[] { "HOSTC", "Software Audit", "1", "operator", "secret", "True", "False" }, shown);
+		Assert.Equal(new[] { "HOSTC", "Software Audit", "1", "operator", "secret", "True", "False", "*" }, shown);
 		Assert.Empty(ScannerRequests());
 	}
 
