@@ -157,15 +157,27 @@ public class AppsInventoryTests : IDisposable
 	[Fact]
 	public void RemoveAsksShowsTheAffectedApplicationsAndDeletesTheEntry()
 	{
-		string[] rows = null;
+		string[] rows = null, effects = null;
 		WithPage(page =>
 		{
 			Field<CommonUtils.VirtualListView>(page, "listViewApps").SelectItem(0, true);
+			EventHandler onEffects = null;
+			onEffects = delegate
+			{
+				Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "RemoveEffects");
+				DotNetLib.Windows.Forms.ContainerListView tree = dialog == null ? null : Field<DotNetLib.Windows.Forms.ContainerListView>(dialog, "tlvAffected");
+				if (tree == null || tree.Items.Count == 0) return;
+				Application.Idle -= onEffects;
+				effects = new[] { dialog.Text, Field<Label>(dialog, "lblNoAffectedApplications").Visible.ToString() }
+					.Concat(tree.Items.SelectMany(item => new[] { item.Text }.Concat(item.Items.Select(child => child.Text)))).ToArray();
+			};
+			Application.Idle += onEffects;
 			AnswerDialogs(DialogResult.Yes, DialogResult.OK);
 			TestEnvironment.Click(page, "btnRemove_Click");
 			rows = Rows(page);
 		});
 
+		Assert.Equal(new[] { "Effects of the removal: Bad Game", "False", "Bad Game", "Ver. 2.1", "Pub. Toys" }, effects);
 		Assert.Equal(new[] { "Bad Game: (none)", "Editor: (none)" }, rows);
 		Assert.DoesNotContain("Bad Game", File.ReadAllText(Path.Combine(dataDir, "applications.xml")));
 		Assert.Contains(RecordingPage.Requests, r => (string)r[2] == "Refresh");
@@ -232,7 +244,7 @@ public class AppsInventoryTests : IDisposable
 				AnswerDialogs(DialogResult.OK);
 				bool before = profiles.GetItemChecked(inherited);
 				profiles.SetItemChecked(inherited, !before);
-				inheritedKept = profiles.GetItemChecked(inherited) == before;
+				inheritedKept = before && profiles.GetItemChecked(inherited);
 				wizard.DialogResult = DialogResult.Cancel;
 			};
 			Application.Idle += onInherited;

@@ -77,18 +77,27 @@ public class AutoUninstallValidationTests : IDisposable
 	[Fact]
 	public void ValidationIsRecordedAndThePromptCountsTheMatchingScheduledScans()
 	{
+		// Another version, validated before, is uninstalled by a scan with another profile.
+		using (Mono.Data.Sqlite.SqliteConnection db = ADODB.ScanResultsDatabase.Open("Data Source=" + Path.Combine(dataDir, "scanresults.db")))
+		using (Mono.Data.Sqlite.SqliteCommand insert = new Mono.Data.Sqlite.SqliteCommand("INSERT INTO AppsInstalled VALUES (1, 'Bad Game', '1.0', 'Toys')", db))
+			insert.ExecuteNonQuery();
+		File.WriteAllText(Path.Combine(dataDir, "applications.xml"), "<applications><application name=\"Bad Game\" version=\"2.1\" publisher=\"Toys\" profile=\"Full Scan\" />" +
+			"<application name=\"Bad Game\" version=\"1.0\" publisher=\"Toys\" profile=\"Software Audit\" /></applications>");
+		File.WriteAllText(Path.Combine(dataDir, "autoremediation.xml"), "<autoremediation><application name=\"Bad Game\" version=\"1.0\" publisher=\"Toys\" validated=\"1\" /></autoremediation>");
+		File.WriteAllText(Path.Combine(dataDir, "schedulescans.xml"), "<schedulescans><scan id=\"5\" target=\"HOSTA\" profile=\"Full Scan\" enabled=\"1\" autouninstall_applications=\"1\" />" +
+			"<scan id=\"6\" target=\"HOSTA\" profile=\"Software Audit\" enabled=\"1\" autouninstall_applications=\"1\" /></schedulescans>");
 		string[] rows = null;
 		WithPages(page =>
 		{
-			Field<CommonUtils.VirtualListView>(page, "listViewApps").SelectItem(0, true);
+			Field<CommonUtils.VirtualListView>(page, "listViewApps").SelectItem(Array.FindIndex(Rows(page), r => r.Contains("| 2.1 |")), true);
 			AnswerDialogs(prompt => DialogResult.No);
 			TestEnvironment.Click(page, "btnValidate_Click", EventArgs.Empty);
 			rows = Rows(page);
 		});
 
-		Assert.Equal(new[] { "Validated | Bad Game | 2.1 | Toys | HOSTA" }, rows);
-		Assert.Contains("validated=\"1\"", File.ReadAllText(Path.Combine(dataDir, "autoremediation.xml")));
-		Assert.Contains("1 scheduled scan(s) will uninstall it", Assert.Single(prompts));
+		Assert.Equal(new[] { "Validated | Bad Game | 1.0 | Toys | HOSTA", "Validated | Bad Game | 2.1 | Toys | HOSTA" }, rows.OrderBy(r => r));
+		Assert.Contains("version=\"2.1\" publisher=\"Toys\" validated=\"1\"", File.ReadAllText(Path.Combine(dataDir, "autoremediation.xml")));
+		Assert.Contains("Bad Game (Version 2.1, Publisher Toys) is validated. 1 scheduled scan(s) will uninstall it", Assert.Single(prompts));
 	}
 
 	[Theory]

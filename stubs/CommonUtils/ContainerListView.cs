@@ -158,6 +158,13 @@ namespace DotNetLib.Windows.Forms
 			Rebuild();
 		}
 
+		/// <summary>Mono paints no header for columns made before the list was first shown: they are made again.</summary>
+		protected override void OnVisibleChanged(EventArgs e)
+		{
+			base.OnVisibleChanged(e);
+			if (Visible) Rebuild();
+		}
+
 		/// <summary>Shows the columns, and each row with its child rows under it.</summary>
 		internal void Rebuild()
 		{

@@ -47,9 +47,11 @@ namespace AppsInventory
                         if (matcher != null)
                         {
                             // ItemCheck treats any entry whose text contains
-                            // IDS_IheritedTextToFind as inherited and refuses to toggle it. This
-                            // format string must keep that text.
+                            // IDS_IheritedTextToFind as inherited and refuses to toggle it once the
+                            // list is loaded. This format string must keep that text. Replacing
+                            // the item can clear its check, so the check is set again.
                             ckListUnauthorized.Items[idx] = string.Format(Properties.Resources.IDS_IheritedProfile, prof.profileName, matcher.GetApplicationString());
+                            ckListUnauthorized.SetItemChecked(idx, initialListState.Contains(idx));
                         }
                     }
                 }
@@ -405,7 +407,7 @@ namespace AppsInventory
             try
             {
                 string author = (string)ckListUnauthorized.Items[e.Index];
-                if (author.Contains(Properties.Resources.IDS_IheritedTextToFind))
+                if (loaded && author.Contains(Properties.Resources.IDS_IheritedTextToFind))
                 {
                     CommonUtils.MsgBox.Show(Properties.Resources.IDS_MessageCantModifyInherited, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     // Assigning the current value back cancels the toggle.
