@@ -112,6 +112,31 @@ public class PatchApprovalTests : IClassFixture<PatchApprovalRun>, IDisposable
 		Assert.Contains("No matches found.", message());
 	}
 
+	[Fact]
+	public void ARowClickTogglesItsApprovalAndKeepsWhatAnotherWriterStored()
+	{
+		string afterRowClick = null, afterEmptyClick = null;
+		WithPage(page =>
+		{
+			// No Access database runs here: the list is given its rows as the load would.
+			page.GetType().GetField("listPatches", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(page, Enumerable.Range(0, 3)
+				.Select(i => new RemediationDeployment.TPatchItem { title = "Late Patch", superSedIndex = (i + 1).ToString(), bid = "MS0" + i, qNumber = "", datePosted = "", severityString = "" }).ToList());
+			CommonUtils.VirtualListView list = (CommonUtils.VirtualListView)page.GetType().GetField("listViewPatches", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page);
+			list.VirtualListSize = 3;
+			// 002's validation writes the same file after the page loaded it.
+			File.WriteAllText(Path.Combine(dataDir, "autoremediation.xml"), "<autoremediation><application name=\"Bad Game\" version=\"\" publisher=\"\" validated=\"1\" /></autoremediation>");
+			System.Drawing.Rectangle row = list.GetItemRect(0);
+			page.GetType().GetMethod("listViewPatches_MouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new object[] { list, new MouseEventArgs(MouseButtons.Left, 1, row.X + 5, row.Y + 2, 0) });
+			afterRowClick = File.ReadAllText(Path.Combine(dataDir, "autoremediation.xml"));
+			page.GetType().GetMethod("listViewPatches_MouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new object[] { list, new MouseEventArgs(MouseButtons.Left, 1, row.X + 5, list.ClientSize.Height - 2, 0) });
+			afterEmptyClick = File.ReadAllText(Path.Combine(dataDir, "autoremediation.xml"));
+		});
+
+		Assert.Contains("<patch name=\"Late Patch_1\"", afterRowClick);
+		Assert.Contains("<application name=\"Bad Game\"", afterRowClick);
+		Assert.Equal(afterRowClick, afterEmptyClick);
+	}
+
 	[Theory]
 	[InlineData("btnNewSS_Click", "ShowNewSSForUninstApps", "")]
 	[InlineData("btnViewAll_Click", "NOT_USED", "")]

@@ -84,11 +84,11 @@ namespace CommonUtils
 			if (index >= 0 && index < VirtualListSize) RedrawItems(index, index, !erase);
 		}
 
-		/// <summary>The row at the point, or -1; with the column under it.</summary>
-		public int HitTest(int x, int y, out bool isEmptyArea, out int subItem)
+		/// <summary>The row at the point, or -1; whether the point is on a row, and the column under it.</summary>
+		public int HitTest(int x, int y, out bool isOnItem, out int subItem)
 		{
 			ListViewHitTestInfo hit = HitTest(new Point(x, y));
-			isEmptyArea = hit.Item == null;
+			isOnItem = hit.Item != null;
 			subItem = hit.Item == null || hit.SubItem == null ? -1 : hit.Item.SubItems.IndexOf(hit.SubItem);
 			return hit.Item == null ? -1 : hit.Item.Index;
 		}

@@ -57,15 +57,18 @@ namespace CRMIMODULELib
 		/// <summary>Adds the application, or sets its status where it is there.</summary>
 		public void AddApplication(string name, string version, string publisher, int status)
 		{
-			XmlElement application = Find(Root, "application", name).Find(a => a.GetAttribute("version") == version && a.GetAttribute("publisher") == publisher);
-			if (application == null)
+			Change(() =>
 			{
-				application = Add(Root, "application");
-				application.SetAttribute("name", name);
-				application.SetAttribute("version", version);
-				application.SetAttribute("publisher", publisher);
-			}
-			application.SetAttribute("validated", status.ToString());
+				XmlElement application = Find(Root, "application", name).Find(a => a.GetAttribute("version") == version && a.GetAttribute("publisher") == publisher);
+				if (application == null)
+				{
+					application = Add(Root, "application");
+					application.SetAttribute("name", name);
+					application.SetAttribute("version", version);
+					application.SetAttribute("publisher", publisher);
+				}
+				application.SetAttribute("validated", status.ToString());
+			});
 		}
 
 		/// <summary>A property's value, or an empty string where it is not set.</summary>
@@ -77,17 +80,17 @@ namespace CRMIMODULELib
 
 		public void SetProperty(string name, string value)
 		{
-			Child(Root, "property", name).SetAttribute("value", value);
+			Change(() => Child(Root, "property", name).SetAttribute("value", value));
 		}
 
 		public void AddPatch(string name)
 		{
-			Child(Root, "patch", name);
+			Change(() => Child(Root, "patch", name));
 		}
 
 		public void RemovePatch(string name)
 		{
-			foreach (XmlElement patch in Find(Root, "patch", name)) Root.RemoveChild(patch);
+			Change(() => Find(Root, "patch", name).ForEach(patch => Root.RemoveChild(patch)));
 		}
 
 		/// <summary>1 where the patch is approved, else 0.</summary>

@@ -59,12 +59,14 @@ namespace CRMIMODULELib
 	/// <summary>
 	/// A configuration kept in one XML file: the live one in the data folder, or another file
 	/// (an export or another installation's) after UseAlternateStorage. Changes are written when
-	/// the config is saved.
+	/// the config is saved. Where a config makes its changes through Change, a save writes only
+	/// those over what the file holds then, so what another caller stored meanwhile stays.
 	/// </summary>
 	public abstract class XmlStore
 	{
 		protected XmlDocument config;
 		string path;
+		readonly List<Action> changes = new List<Action>();
 
 		protected XmlStore(string file, string root)
 		{
@@ -111,10 +113,23 @@ namespace CRMIMODULELib
 			return (XmlElement)parent.AppendChild(config.CreateElement(kind));
 		}
 
+		/// <summary>Makes the change now, and again over the file's content when the config is saved.</summary>
+		protected void Change(Action change)
+		{
+			change();
+			changes.Add(change);
+		}
+
 		protected void Save()
 		{
 			string folder = Path.GetDirectoryName(Path.GetFullPath(path));
 			Directory.CreateDirectory(folder);
+			if (changes.Count > 0 && File.Exists(path))
+			{
+				config.Load(path);
+				changes.ForEach(change => change());
+			}
+			changes.Clear();
 			config.Save(path);
 		}
 	}
