@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using System.Xml;
 using LandetroAppFramework;
 using LandetroAppFramework.UI;
@@ -12,9 +13,10 @@ public class RecordingPage : PageControl
 {
 	public static readonly List<object[]> Requests = new List<object[]>();
 
+	/// <summary>Records each request but the host's question on closing.</summary>
 	public override object OnRequest(string senderId, string method, params object[] list)
 	{
-		Requests.Add(new object[] { ID, senderId, method, list });
+		if (method != "CanClose") Requests.Add(new object[] { ID, senderId, method, list });
 		return "done";
 	}
 }
@@ -74,19 +76,46 @@ public class FrameworkTests : IDisposable
 	}
 
 	[Fact]
-	public void ScanProfilesInitializerSendsLoadProfileThroughTheHost()
+	public void ScanProfilesInitializerLoadsTheProfileIntoTheProfilesTool()
 	{
-		RecordingPage.Requests.Clear();
+		string logDir = TestEnvironment.TempDir("log");
+		Environment.SetEnvironmentVariable("LANDETRO_LOGDIR", logDir);
 		ManagementConsole.ConsoleFramework host = new ManagementConsole.ConsoleFramework();
-		host.PageListPath = PageList("idScanningProfiles");
+		host.PageListPath = Path.Combine(TestEnvironment.BinDir, "scanprofiles.pages.xml");
 		Type initializerType = Type.GetType("scanprofiles.Initializer, scanprofiles", true);
 		object initializer = Activator.CreateInstance(initializerType, true);
 		initializerType.GetField("m_strProfile").SetValue(initializer, "Full Scan");
 		host.ApplicationInitializer = (IAppInitializer)initializer;
 		TestEnvironment.RunUntilIdle(host, delegate { });
+		Environment.SetEnvironmentVariable("LANDETRO_LOGDIR", null);
+		string[] calls = File.ReadAllLines(Path.Combine(logDir, "dproxy.log"));
+		Directory.Delete(logDir, true);
 
-		object[] request = Assert.Single(RecordingPage.Requests);
-		Assert.Equal(new object[] { "idScanningProfiles", "initializer", "LoadProfile" }, new[] { request[0], request[1], request[2] });
-		Assert.Equal(new object[] { "Full Scan" }, (object[])request[3]);
+		Assert.Equal("LoadTool|scanningprofilesui.dll|idScanningProfiles", calls[0]);
+		Assert.Contains(calls, c => c.StartsWith("ModuleCommToPlugin|") && c.Contains("Full Scan"));
+	}
+
+	[Fact]
+	public void ClosingDuringAScanAsksAndTheScanMenuFollowsTheScan()
+	{
+		ManagementConsole.ConsoleFramework console = new ManagementConsole.ConsoleFramework();
+		console.PageListPath = PageList("idRecorder");
+		bool[] states = null;
+		Func<string> question = null;
+		TestEnvironment.RunUntilIdle(console, delegate
+		{
+			Control scanner = console.Pages.First(p => p.ID == "idSecurityScanner");
+			ToolStripItem newScan = console.MainForm.MainMenuStrip.Items.Cast<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.Cast<ToolStripItem>()).First(i => i.Name == "menuNewScan");
+			TestEnvironment.SendMessage(scanner, 1044, 0, null);
+			bool duringScan = newScan.Enabled;
+			question = TestEnvironment.Answer(box => box.DialogResult = DialogResult.No);
+			console.MainForm.Close();
+			bool open = console.MainForm.Visible;
+			TestEnvironment.SendMessage(scanner, 1044, 1, null);
+			states = new[] { duringScan, open, newScan.Enabled };
+		});
+
+		Assert.Equal(new[] { false, true, true }, states);
+		Assert.Contains("An operation is in progress.", question());
 	}
 }

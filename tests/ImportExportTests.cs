@@ -64,7 +64,7 @@ public class ImportExportTests : IDisposable
 		Assert.Contains("The configurations were exported.", Wizard(source, "export", package));
 		Assert.Contains("The configurations were imported.", Wizard(target, "file", package));
 
-		Assert.Contains("name=\"Missing Patches\" category=\"Vulnerability Scanning\" categoryId=\"1\" PMCheckSecurityPacks=\"1\"", Target("profiles.xml"));
+		Assert.Contains("name=\"Missing Patches\" category=\"Vulnerability Scanning\" categoryId=\"1\" scanType=\"1\" PMCheckSecurityPacks=\"1\"", Target("profiles.xml"));
 		Assert.Contains("name=\"Weak SMB signing\"", Target("vulnerabilities.xml"));
 		Assert.Contains("name=\"161 SNMP\" group=\"UDP\"", Target("ports.xml"));
 		Assert.Contains("value=\"High\"", Target("filters.xml"));

@@ -52,23 +52,6 @@ public class PatchApprovalTests : IClassFixture<PatchApprovalRun>, IDisposable
 		TestEnvironment.RunUntilIdle(console, () => action(console.Pages[0]));
 	}
 
-	/// <summary>Answers the next modal dialog with the action, and returns what it showed.</summary>
-	static Func<string> Answer(Action<Form> action)
-	{
-		string shown = null;
-		EventHandler answer = null;
-		answer = delegate
-		{
-			Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
-			if (dialog == null) return;
-			Application.Idle -= answer;
-			shown = string.Join(" ", dialog.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance).Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(dialog)));
-			action(dialog);
-		};
-		Application.Idle += answer;
-		return () => shown;
-	}
-
 	[Fact]
 	public void PageOpensWithTheAutoApproveStateInItsInfoPanel()
 	{
@@ -103,7 +86,7 @@ public class PatchApprovalTests : IClassFixture<PatchApprovalRun>, IDisposable
 		WithPage(page =>
 		{
 			info = ((Label)page.GetType().GetField("lblAutoApproveInfo", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page)).Text;
-			message = Answer(dialog => dialog.Close());
+			message = TestEnvironment.Answer(dialog => dialog.Close());
 			((TextBox)page.GetType().GetField("textBoxFind", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page)).Text = "KB1";
 			TestEnvironment.Click(page, "btnFind_Click", EventArgs.Empty);
 		});
@@ -145,7 +128,7 @@ public class PatchApprovalTests : IClassFixture<PatchApprovalRun>, IDisposable
 	{
 		WithPage(page =>
 		{
-			Answer(dialog =>
+			TestEnvironment.Answer(dialog =>
 			{
 				CommonUtils.VirtualListView list = (CommonUtils.VirtualListView)dialog.GetType().GetField("listViewSchedScans", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
 				Assert.Equal(1, list.VirtualListSize);
@@ -165,7 +148,7 @@ public class PatchApprovalTests : IClassFixture<PatchApprovalRun>, IDisposable
 	{
 		string help = TestEnvironment.HelpOpenedBy(() => WithPage(page =>
 		{
-			Answer(dialog =>
+			TestEnvironment.Answer(dialog =>
 			{
 				TestEnvironment.Click(dialog, "linkLabelHelp_LinkClicked");
 				dialog.Close();

@@ -73,10 +73,13 @@ public class ProxyTests : IDisposable
 	public void SelectingAPageLoadsItsToolAndItsActionsAndLeavingIt()
 	{
 		string status = null;
+		string[] titles = null;
 		WithPages(console =>
 		{
 			console.SendRequest("idRecorder", "idSecurityScanner", "ReGenerateActionsList", true);
 			Control page = console.Pages[0];
+			titles = new[] { "actnavHelp", "actnavActions", "actnavCommonTasks", "actnavRemediate" }
+				.Select(name => page.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page)).Select(panel => (string)panel.GetType().GetProperty("Title").GetValue(panel)).ToArray();
 			TestEnvironment.SendMessage(page, 1037, 1, "scanning");
 			console.SendRequest("idRecorder", "idRecorder", "none", true);
 			TestEnvironment.SendMessage(page, 1037, 1, "later");
@@ -90,6 +93,7 @@ public class ProxyTests : IDisposable
 		Assert.Equal(new[] { "0", "1", "2", "3" }, calls.Where(c => c.StartsWith("GetActions|")).Select(c => c.Split('|')[1]).Distinct().OrderBy(t => t));
 		// Left, the page no longer shows its tool's status text.
 		Assert.Equal("scanning", status);
+		Assert.Equal(new[] { "Help", "Actions", "Common Tasks", "Remediate" }, titles);
 	}
 
 	[Theory]
@@ -227,12 +231,12 @@ public class ProxyTests : IDisposable
 	static readonly string[] Audit = { "idNetworkSoftwareAudit", "Proxy.dll", "Proxy.UserControl1" };
 
 	[Fact]
-	public void TheAuditPageRoutesScansByProfileCategoryAndOpensQuickConfig()
+	public void TheAuditPageRoutesScansByProfileScanTypeAndOpensQuickConfig()
 	{
 		Func<string> quickConfig = null;
 		WithPages(console =>
 		{
-			foreach (string profile in new[] { "Full Scan", "Top SANS 20 Vulnerabilities" })
+			foreach (string profile in new[] { "Full Scan", "Quick Scan", "No Such Profile" })
 				console.SendRequest("idRecorder", "idNetworkSoftwareAudit", "StartScan", false,
 					"<module><call module=\"SecurityScannerUI\"><params><param name=\"profile\" value=\"" + profile + "\"/><param name=\"target\" value=\"HOSTA\"/></params></call></module>");
 			quickConfig = Answer(dialog => DialogResult.OK);
@@ -240,8 +244,7 @@ public class ProxyTests : IDisposable
 		}, Audit.Concat(new[] { "idSecurityScanner", "Security.Tests.exe", "RecordingPage" }).ToArray());
 
 		object[] routed = RecordingPage.Requests.Where(r => (string)r[0] == "idSecurityScanner").ToArray();
-		Assert.Single(routed);
-		Assert.Contains("Top SANS 20 Vulnerabilities", (string)((object[])((object[])routed[0])[3])[0]);
+		Assert.Equal(new[] { "Full Scan", "Quick Scan" }, routed.Select(r => System.Text.RegularExpressions.Regex.Match((string)((object[])((object[])r)[3])[0], "value=\"([^\"]+)\"").Groups[1].Value));
 		Assert.StartsWith("DQuickStart", quickConfig());
 	}
 

@@ -1,6 +1,8 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
@@ -168,6 +170,23 @@ static class TestEnvironment
 		Application.Idle += onIdle;
 		host.Run();
 		if (failure != null) throw new Exception("The check failed inside the message loop.", failure);
+	}
+
+	/// <summary>Answers the next modal dialog with the action, and returns what it showed.</summary>
+	public static Func<string> Answer(Action<Form> action)
+	{
+		string shown = null;
+		EventHandler answer = null;
+		answer = delegate
+		{
+			Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+			if (dialog == null) return;
+			Application.Idle -= answer;
+			shown = string.Join(" ", dialog.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance).Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(dialog)));
+			action(dialog);
+		};
+		Application.Idle += answer;
+		return () => shown;
 	}
 
 	/// <summary>Lets the message loop run until the condition holds or the time is up.</summary>

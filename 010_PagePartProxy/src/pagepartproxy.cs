@@ -967,7 +967,7 @@ namespace PagePartProxy
 		else if (strID == "deployspsui") return ("deployspsui.dll");
 		else if (strID == "uninstpatchesui") return ("uninstpatchesui.dll");
 		else if (strID == "uninstspsui") return ("uninstspsui.dll");
-        else if (strID == "ScanProfilesUI") return ("scanningprofilesui.dll");
+        else if (strID == "ScanProfilesUI" || strID == "idScanningProfiles") return ("scanningprofilesui.dll");
         else if (strID == "ScheduleScanUI") return ("schedulescanui.dll");
 		else if (strID == "ComputerProfilesUI") return ("computerprofilesui.dll");
 		else if (strID == "PatchAutodownloadUI") return ("patchautodownloadui.dll");

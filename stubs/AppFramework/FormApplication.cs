@@ -120,6 +120,7 @@ namespace LandetroAppFramework
 			pageList.SelectedIndexChanged += delegate { ShowPage(pageList.SelectedItem as PageControl); };
 
 			StatusStrip status = new StatusStrip();
+			status.AutoSize = false; // keeps its height when the status text is emptied
 			panes = new ToolStripStatusLabel[3];
 			for (int i = 0; i < panes.Length; i++)
 			{
@@ -148,6 +149,11 @@ namespace LandetroAppFramework
 			mainForm.Controls.Add(status);
 			mainForm.Controls.Add(menu);
 			mainForm.MainMenuStrip = menu;
+			// Closing asks each page whether it can close; one that answers false keeps the window open.
+			mainForm.FormClosing += delegate(object sender, FormClosingEventArgs e)
+			{
+				e.Cancel = pages.Exists(delegate(PageControl page) { return false.Equals(page.OnRequest("Framework", "CanClose")); });
+			};
 		}
 
 		void LoadPages()
@@ -257,7 +263,9 @@ namespace LandetroAppFramework
 
 		public void SetMenuItemState(string menuItemName, bool enabled, bool visible)
 		{
-			ToolStripItem[] found = menu.Items.Find(menuItemName, true);
+			// Mono's Find doesn't look inside the drop-down menus: each menu is searched.
+			List<ToolStripItem> found = new List<ToolStripItem>(menu.Items.Find(menuItemName, false));
+			foreach (ToolStripMenuItem top in menu.Items) found.AddRange(top.DropDownItems.Find(menuItemName, false));
 			foreach (ToolStripItem item in found)
 			{
 				item.Enabled = enabled;

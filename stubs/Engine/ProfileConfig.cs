@@ -80,10 +80,10 @@ namespace CRMIMODULELib
 			name = current < profiles.Count ? profiles[current].GetAttribute("name") : null;
 		}
 
-		/// <summary>The profile's category number (categoryId).</summary>
+		/// <summary>The profile's scan type (scanType: 1 incomplete, 2 custom, 3 complete, 4 discovery).</summary>
 		public void GetProfileCategoryID(out int category)
 		{
-			int.TryParse(profiles[current].GetAttribute("categoryId"), out category);
+			int.TryParse(profiles[current].GetAttribute("scanType"), out category);
 		}
 
 		public void GetProfileCategory(out string category)

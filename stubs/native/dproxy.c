@@ -1,8 +1,9 @@
 /* Stand-in for dproxy.dll, the host of the scanner's native plug-in tools (securityscannerui.dll and
    the others), which are not here. It records each call as a line in dproxy.log (in the folder
    LANDETRO_LOGDIR names, else in Logs beside it): "LoadTool|library|plug-in",
-   "SetToolParent|library", "ModuleCommToPlugin|xml", "GetActions|type|library". A loaded tool is a
-   handle standing for it (there is no window); its actions are an actions XML with no actions. */
+   "SetToolParent|library", "ModuleCommToPlugin|xml", "GetActions|type|library", "FreeResources|".
+   A loaded tool is a handle standing for it (there is no window) until the tools are freed; its
+   actions are an actions XML with no actions. */
 #include "u16.h"
 
 #define MAX_TOOLS 64
@@ -59,4 +60,11 @@ const char *GetActions(int type, const uint16_t *library)
     snprintf(kind, sizeof kind, "%d", type);
     record("GetActions", kind, name);
     return "<Actions/>";
+}
+
+/* Frees the tools loaded: their handles stand for nothing any more. */
+void FreeResources(void)
+{
+    record("FreeResources", "", NULL);
+    tool_count = 0;
 }
