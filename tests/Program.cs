@@ -52,7 +52,7 @@ static class Program
 	/// <summary>
 	/// The report-pack page, with the pack not installed, downloads the installer kit from this
 	/// machine and runs it, or is cancelled halfway through the download: prints whether the pack
-	/// is installed before and after, the requests idAnalyzeUI got and whether the kit's file is
+	/// is installed before and after, the page's status texts, the requests idAnalyzeUI got and whether the kit's file is
 	/// left.
 	/// </summary>
 	static int ReportPackDownload(bool cancel)
@@ -82,6 +82,8 @@ static class Program
 			TestEnvironment.RunUntilIdle(console, delegate
 			{
 				object page = console.Pages[1];
+				Control status = (Control)page.GetType().GetField("statusLabel", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page);
+				status.TextChanged += delegate { Console.WriteLine("status: " + status.Text); };
 				TestEnvironment.Click(page, "installBtn_Click");
 				if (cancel)
 				{

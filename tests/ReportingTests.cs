@@ -20,7 +20,10 @@ public class ReportingTests : IDisposable
 		using (SqliteConnection db = ADODB.ScanResultsDatabase.Open("Data Source=" + Path.Combine(dataDir, "scanresults.db")))
 		using (SqliteCommand insert = new SqliteCommand(
 			"INSERT INTO Scans VALUES (7, '2026-12-01 10:20:30', '127.0.0.1'), (8, '2026-12-02 08:00:00', '127.0.0.2');" +
-			"INSERT INTO Vulnerabilities VALUES (7, 'HOSTA', 'Open share', 2), (7, 'HOSTB', 'Weak password', 1), (8, 'HOSTC', 'Other session', 1);", db))
+			"INSERT INTO Vulnerabilities VALUES (7, 'HOSTA', 'Open share', 2), (7, 'HOSTB', 'Weak password', 1), (7, 'HOSTB', 'Banner shown', 3), (8, 'HOSTC', 'Other session', 1);" +
+			"INSERT INTO Scan VALUES (1, '127.0.0.5', 'HOSTA', 7, 'Windows Server 2003', 'Service Pack 2'), (2, '127.0.0.6', 'HOSTB', 7, 'Windows XP', 'Service Pack 3'), (3, '127.0.0.7', 'HOSTC', 8, 'Other', '');" +
+			"INSERT INTO AppsInstalled VALUES (1, 'Editor', '1.0', 'Acme'), (2, 'Bad Game', '2.1', 'Toys'), (3, 'Other session', '1', '');" +
+			"INSERT INTO MissingPatches VALUES (1, 'KB1001', 'File server update'), (3, 'KB9999', 'Other session');", db))
 			insert.ExecuteNonQuery();
 	}
 
@@ -46,6 +49,21 @@ public class ReportingTests : IDisposable
 		Assert.Contains("<tr><td>High</td><td>1</td></tr>\n<tr><td>Medium</td><td>1</td></tr>", html);
 		Assert.DoesNotContain("HOSTC", html);
 		Assert.False(File.Exists(Path.Combine(outputDir, ReportId, "TempHtml.htm")));
+	}
+
+	[Theory]
+	[InlineData("repPlugInLNSS9[TOP05]_VulnerableHostsByVulnLevel", "<tr><td>HOSTB</td><td>High</td><td>2</td></tr>\n<tr><td>HOSTA</td><td>Medium</td><td>1</td></tr>")]
+	[InlineData("repPlugInLNSS9[E03]_NetworkPatchingStatus", "<tr><td>HOSTA</td><td>KB1001</td><td>File server update</td></tr>\n</table>")]
+	[InlineData("repPlugInLNSS9[E04]_SoftwareAudit", "<tr><td>HOSTA</td><td>Editor</td><td>1.0</td><td>Acme</td></tr>\n<tr><td>HOSTB</td><td>Bad Game</td><td>2.1</td><td>Toys</td></tr>")]
+	[InlineData("repPlugInLNSS9[S03]_OS+SP_Distribution_OSbreakdown", "<tr><td>Windows Server 2003</td><td>Service Pack 2</td><td>HOSTA</td></tr>\n<tr><td>Windows XP</td><td>Service Pack 3</td><td>HOSTB</td></tr>")]
+	public void ExporterWritesEachExecutiveReportFromTheSessionsRows(string reportId, string rows)
+	{
+		string outputDir = Path.Combine(dataDir, "out");
+		TestEnvironment.Run("rpexportop.exe", "\"/reportId:" + reportId + "\" /session:7 \"/outputDir:" + outputDir + "\"");
+
+		string html = File.ReadAllText(Path.Combine(outputDir, reportId, reportId + ".htm"));
+		Assert.Contains(rows, html);
+		Assert.DoesNotContain("HOSTC", html);
 	}
 
 	[Fact]
@@ -89,6 +107,7 @@ public class ReportingTests : IDisposable
 		string printed = TestEnvironment.Run("Security.Tests.exe", "report-pack-install");
 
 		Assert.Contains("installed before: False", printed);
+		Assert.Contains("status: Installing 20|20 Security Monitor", printed);
 		Assert.Contains("request: idReportPack ReportPackWasInstalled", printed);
 		Assert.Contains("installed after: True", printed);
 	}

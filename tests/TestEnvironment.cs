@@ -113,7 +113,7 @@ static class TestEnvironment
 		UseData(dataDir, "profiles.xml", "settings.xml", "helptopics.xml");
 		File.WriteAllText(Path.Combine(dataDir, "applications.xml"), "<applications>" + applications + "</applications>");
 		using (Mono.Data.Sqlite.SqliteConnection db = ADODB.ScanResultsDatabase.Open("Data Source=" + Path.Combine(dataDir, "scanresults.db")))
-		using (Mono.Data.Sqlite.SqliteCommand insert = new Mono.Data.Sqlite.SqliteCommand("INSERT INTO Scan VALUES (1, '127.0.0.5', 'HOSTA');" +
+		using (Mono.Data.Sqlite.SqliteCommand insert = new Mono.Data.Sqlite.SqliteCommand("INSERT INTO Scan (ScanID, IP, HostName) VALUES (1, '127.0.0.5', 'HOSTA');" +
 			"INSERT INTO AppsInstalled VALUES (1, 'Editor', '1.0', 'Acme'), (1, 'Bad Game', '2.1', 'Toys');", db))
 			insert.ExecuteNonQuery();
 	}

@@ -13,11 +13,19 @@ CREATE TABLE IF NOT EXISTS [Vulnerabilities] (
 CREATE TABLE IF NOT EXISTS [Scan] (
   [ScanID] INTEGER PRIMARY KEY,
   [IP] TEXT NOT NULL,
-  [HostName] TEXT
+  [HostName] TEXT,
+  [Session] INTEGER REFERENCES [Scans]([Session]),
+  [OS] TEXT,
+  [ServicePack] TEXT
 );
 CREATE TABLE IF NOT EXISTS [AppsInstalled] (
   [ScanID] INTEGER NOT NULL REFERENCES [Scan]([ScanID]),
   [AppName] TEXT NOT NULL,
   [AppVersion] TEXT NOT NULL,
   [AppPublisher] TEXT NOT NULL
+);
+CREATE TABLE IF NOT EXISTS [MissingPatches] (
+  [ScanID] INTEGER NOT NULL REFERENCES [Scan]([ScanID]),
+  [Bulletin] TEXT NOT NULL,
+  [Title] TEXT NOT NULL
 );
