@@ -102,18 +102,19 @@ static class Program
 	}
 
 	/// <summary>
-	/// The patch-approval page with two patch databases (empty files: the Jet provider that reads
-	/// them is not implemented under Mono) and service packs auto-approved: prints its info panel as
-	/// it opens, after the options dialog also auto-approves patches, after a switch to the second
-	/// database once the options are cleared and after a Refresh2 request once patches are
-	/// auto-approved again; then the requests the scheduled-scans page got, CheckUnapproved's among
-	/// them.
+	/// The patch-approval page with two patch databases (empty files where there are none, taken
+	/// away again: the Jet provider that reads them is not implemented under Mono) and service packs
+	/// auto-approved: prints its info panel as it opens, after the options dialog also auto-approves
+	/// patches, after a switch to the second database once the options are cleared and after a
+	/// Refresh2 request once patches are auto-approved again; then the requests the scheduled-scans
+	/// page got, CheckUnapproved's among them.
 	/// </summary>
 	static int PatchApproval()
 	{
 		string folder = Path.Combine(TestEnvironment.BinDir, "Data", "PatchManagement");
 		string[] databases = { Path.Combine(folder, "patches_enu.mdb"), Path.Combine(folder, "patches_deu.mdb") };
-		foreach (string database in databases) File.WriteAllText(database, "");
+		string[] made = databases.Where(database => !File.Exists(database)).ToArray();
+		foreach (string database in made) File.WriteAllText(database, "");
 		try
 		{
 			ManagementConsole.ConsoleFramework console = TestEnvironment.HostWith("idRemediationDeployment", "RemediationDeployment.dll", "RemediationDeployment.CPatchApproval", "ScheduleScanUI", "Security.Tests.exe", "RecordingPage");
@@ -156,7 +157,7 @@ static class Program
 		}
 		finally
 		{
-			foreach (string database in databases) File.Delete(database);
+			foreach (string database in made) File.Delete(database);
 		}
 		foreach (object[] request in RecordingPage.Requests)
 			Console.WriteLine("request: " + request[2]);

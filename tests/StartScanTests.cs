@@ -143,7 +143,7 @@ public class StartScanTests : IDisposable
 			progress = progress.Concat(new[] { text("btnStopScan"), Field<Control>(page, "btnStopScan").Enabled.ToString() }).ToArray();
 			FromScanner(scanner, "ScanSummary", "Full scan", "Full Scan", "00:04:10", "3", "5", "Medium", "High", "1", "Medium", "2", "Low", "0", "4", "6", "9", "0", "0");
 			summary = new[] { Field<Control>(page, "panelPage3").Visible.ToString(), text("lblScanSummaryDuration"), text("lblScanSummaryComputersScanedValue"), text("lblMissingSecurityUpdates"),
-				text("lblProcessedItems"), text("lblScanCompleted") };
+				text("label10") + text("lblProcessedItems"), text("lblScanCompleted") };
 			FromScanner(scanner, "NewScan");
 			Field<ComboBox>(page, "cbUsing").SelectedIndex = 3;
 			summary = summary.Concat(new[] { Field<Control>(page, "panelPage1").Visible.ToString(), Field<Control>(page, "edPrivateKeyFile").Enabled.ToString() }).ToArray();
