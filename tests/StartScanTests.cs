@@ -124,12 +124,15 @@ public class StartScanTests : IDisposable
 	{
 		string[] progress = null, summary = null;
 		bool[] views = null;
-		bool fits = false;
+		bool fits = false, rows = false;
 		WithPage((console, page) =>
 		{
 			Control scanner = console.Pages.First(p => p.ID == "idSecurityScanner");
 			Func<string, string> text = name => Field<Control>(page, name).Text;
+			Func<string[], bool> ownRows = names => names.Zip(names.Skip(1), (a, b) => Field<Control>(page, b).Top >= Field<Control>(page, a).Bottom).All(r => r);
+			string[] links = { "actionLinkLoadSavedScanDB", "actionLinkLoadSavedScanXML", "actionLinkSaveScanResultsXML", "actionLinkExportComputersFile", "actionLinkModifyDefaultSettings" };
 			FromScanner(scanner, "ScanStatus", "1", "Full scan", "Full Scan", "HOSTA", "1", "00:05:00");
+			rows = ownRows(new[] { links[0], links[1], links[4] });
 			FromScanner(scanner, "ScanTarget", "3");
 			FromScanner(scanner, "ChangeScanProgress", "40", "2", "1");
 			FromScanner(scanner, "ChangeProcessedItems", "4096");
@@ -144,6 +147,7 @@ public class StartScanTests : IDisposable
 			FromScanner(scanner, "ScanSummary", "Full scan", "Full Scan", "00:04:10", "3", "5", "Medium", "High", "1", "Medium", "2", "Low", "0", "4", "6", "9", "0", "0");
 			summary = new[] { Field<Control>(page, "panelPage3").Visible.ToString(), text("lblScanSummaryDuration"), text("lblScanSummaryComputersScanedValue"), text("lblMissingSecurityUpdates"),
 				text("label10") + text("lblProcessedItems"), text("lblScanCompleted") };
+			rows &= ownRows(links);
 			FromScanner(scanner, "NewScan");
 			Field<ComboBox>(page, "cbUsing").SelectedIndex = 3;
 			summary = summary.Concat(new[] { Field<Control>(page, "panelPage1").Visible.ToString(), Field<Control>(page, "edPrivateKeyFile").Enabled.ToString() }).ToArray();
@@ -153,6 +157,7 @@ public class StartScanTests : IDisposable
 		Assert.Equal(new[] { "Full scan", "Full Scan", "Alternative", "00:03:00", "Computers to be scanned: 3", "Scanned computers: 2", "Responded computers: 1", "(Processed items: 4096)", "40", "Stop",
 			"Shutting down Scan.", "False" }, progress);
 		Assert.True(fits);
+		Assert.True(rows, "Common tasks' links overlap");
 		Assert.Equal(new[] { "True", "00:04:10", "3", "4", "Processed items: 9", "Scan Progress Aborted By Request", "True", "True" }, summary);
 	}
 

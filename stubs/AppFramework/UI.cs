@@ -79,10 +79,22 @@ namespace LandetroAppFramework.UI
 		public ActionLinkLabel()
 		{
 			AutoSize = true;
+			Shown = true;
 		}
 
 		/// <summary>Leaves a gap before this link.</summary>
 		public bool StartsGroup { get; set; }
+
+		/// <summary>Whether the page shows this link, whatever its panel's state; a hidden link takes no row.</summary>
+		internal bool Shown { get; private set; }
+
+		protected override void SetVisibleCore(bool value)
+		{
+			Shown = value;
+			base.SetVisibleCore(value);
+			ActionsNavigationPanel panel = Parent as ActionsNavigationPanel;
+			if (panel != null) panel.LayoutActions();
+		}
 	}
 
 	/// <summary>A panel of the navigation pane, with its title drawn on top.</summary>
@@ -165,12 +177,13 @@ namespace LandetroAppFramework.UI
 			get { return actionsList; }
 		}
 
-		/// <summary>Places the links one below the other under the title, and fits the height to them.</summary>
+		/// <summary>Places the shown links one below the other under the title, and fits the height to them.</summary>
 		protected internal void LayoutActions()
 		{
 			int top = TitleHeight;
 			foreach (ActionLinkLabel link in actionsList)
 			{
+				if (!link.Shown) continue;
 				if (link.StartsGroup) top += 8;
 				link.Location = new Point(12, top);
 				top += link.Height + 4;
