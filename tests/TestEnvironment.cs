@@ -168,6 +168,9 @@ static class TestEnvironment
 			host.MainForm.Close();
 		};
 		Application.Idle += onIdle;
+		// Mono's browser stand-in stops every browser when one is finalized: the earlier tests' go first.
+		GC.Collect();
+		GC.WaitForPendingFinalizers();
 		host.Run();
 		if (failure != null) throw new Exception("The check failed inside the message loop.", failure);
 	}
