@@ -127,9 +127,8 @@ namespace configieui
 						for (int j = 0; j < parentNodeFilteringReports.Nodes[i].Nodes.Count; j++)
 						{
 							TreeNode current = parentNodeFilteringReports.Nodes[i].Nodes[j];
-							// Here the name is converted before the exception list is checked, so
-							// the exception list is matched against the converted name.
-							current.Text = CheckFilter(ExportFiltersConfig, current.Text);
+							// The name is converted only after the exception list is checked, so
+							// the exception list is matched against the name as shown.
 							bCheckFilter.Clear();
 							if (current.Checked && !filteringReportExceptionsList.Contains(current.Text.ToLower())) 
 							{
@@ -452,14 +451,18 @@ namespace configieui
                         {
 							CRMIMODULELib.PatchAutodownloadConfig patchOptionsConfig = new CRMIMODULELib.PatchAutodownloadConfigClass();
 							{
+								patchOptionsConfig.InitUpdate();
 								patchOptionsConfig.Option_PatchRepository = strPatchRepository;
+								patchOptionsConfig.SaveUpdate();
                             }
                         }
                         else
                         {
 							CRMIMODULELib.PatchAutodownloadConfig patchAutodownloadSettings = new CRMIMODULELib.PatchAutodownloadConfigClass();
 							{
+								patchAutodownloadSettings.InitUpdate();
 								patchAutodownloadSettings.Option_PatchRepository = strPatchRepositoryConcrete;
+								patchAutodownloadSettings.SaveUpdate();
                                 copyDirectory(strPatchRepository, strPatchRepositoryConcrete);
                             }
                         }
@@ -481,7 +484,9 @@ namespace configieui
                     {
 						CRMIMODULELib.PatchAutodownloadConfig patchAutodownloadSettings = new CRMIMODULELib.PatchAutodownloadConfigClass();
 						{
+							patchAutodownloadSettings.InitUpdate();
 							patchAutodownloadSettings.Option_PatchRepository = strPatchRepositoryConcrete;
+							patchAutodownloadSettings.SaveUpdate();
                             copyDirectory(strPatchRepository, strPatchRepositoryConcrete);
 
                         }
