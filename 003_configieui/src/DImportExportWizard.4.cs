@@ -740,9 +740,9 @@ namespace configieui
                     pmFileVersions = autodownloadConfig.Option_pmFileVersions
                 };
                 XmlSerializer serializer = new XmlSerializer(typeof(PatchAutoDownloadSettings));
-                // FileMode.OpenOrCreate opens an existing file without truncating it, and starts
-                // writing at the beginning.
-                FileStream stream = new FileStream(strXMLPath, System.IO.FileMode.OpenOrCreate);
+                // FileMode.Create truncates an existing file, so no old content remains after the
+                // new XML.
+                FileStream stream = new FileStream(strXMLPath, System.IO.FileMode.Create);
                 serializer.Serialize(stream, settings);
                 stream.Close();
             }
