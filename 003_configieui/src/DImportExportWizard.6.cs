@@ -286,9 +286,9 @@ namespace configieui
 		private void backgroundWorker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
 		{       
 			this.progressBarStatus.Value = 100;
-			// Any result other than a true bool counts as failure, including a null result after
-			// an exception in DoWork.
-			if ((e.Result is bool) && ((bool)e.Result))
+			// Any result other than a true bool counts as failure, including an exception in
+			// DoWork.
+			if ((e.Error == null) && (e.Result is bool) && ((bool)e.Result))
 			{
 				if (this.rbExport.Checked)
 				{
@@ -394,8 +394,8 @@ namespace configieui
 			else
 			{
 
-				List<TreeNode> lstNodes = e.Result as List<TreeNode>;
-				for (int i = 0; i < lstNodes.Count; i++) 
+				List<TreeNode> lstNodes = (e.Error == null) ? e.Result as List<TreeNode> : null;
+				for (int i = 0; lstNodes != null && i < lstNodes.Count; i++) 
 				{
 					this.treeView.Nodes.Add(lstNodes[i]);
 				}
