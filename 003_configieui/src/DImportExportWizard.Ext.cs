@@ -1221,7 +1221,7 @@ namespace configieui
             while (strItemName != null)
             {
                 // Find each item category
-                int nCategory = GetFilterItemCategory(strItemName);
+                int nCategory = GetFilterItemCategory(ConvertFilterItem(strItemName));
                 if (!categoryList.Contains(nCategory))
                 {
                     categoryList.Add(nCategory);
