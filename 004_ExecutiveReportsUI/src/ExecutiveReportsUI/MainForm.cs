@@ -318,6 +318,7 @@ namespace ExecutiveReportsUI
             if (e.Error != null)
             {
                 GFILog.LogError("Background worker thread 'Export HTML from ReportPack' returned error {0}.", e.Error.Message);
+                sessionIDOfTheDisplayedReport = 0;
                 return;
             }
 
@@ -330,6 +331,10 @@ namespace ExecutiveReportsUI
             // so navigating the browser is allowed. e.Result is the location returned by
             // ThreadStart.
             NavigateToUrl(e.Result.ToString());
+            if (isReallyVisible && (upToDateSessionID != 0) && (upToDateSessionID != sessionIDOfTheDisplayedReport))
+            {
+                GenerateReportPackReport(upToDateSessionID);
+            }
         }
 
         /// <summary>
@@ -441,7 +446,7 @@ namespace ExecutiveReportsUI
             {
                 // The displayed session ID is updated before the report is generated. A second
                 // broadcast or show for the same session is then ignored and does not start
-                // another build. If the build fails to start, that session is still recorded as
+                // another build. If the build fails to start, no session is recorded as
                 // displayed.
                 if (scanSessionID != sessionIDOfTheDisplayedReport)
                 {
@@ -452,7 +457,10 @@ namespace ExecutiveReportsUI
                     // is still recorded as displayed.
                     if (reportID != "")
                     {
-                        GenerateAndLoadReportFromReportPack(scanSessionID);
+                        if (!GenerateAndLoadReportFromReportPack(scanSessionID))
+                        {
+                            sessionIDOfTheDisplayedReport = 0;
+                        }
                     }
                 }
             }
