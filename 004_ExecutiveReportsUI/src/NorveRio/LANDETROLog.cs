@@ -214,17 +214,17 @@ namespace NorveRio
 
 		public static void LogInfo(string Message, params object[] Params)
 		{
-			LogEntry(GFILOG_TYPE_INFORMATION, string.Format(Message, Params));
+			LogEntry(GFILOG_TYPE_INFORMATION, (Params == null || Params.Length == 0) ? Message : string.Format(Message, Params));
 		}
 
 		public static void LogWarning(string Message, params object[] Params)
 		{
-			LogEntry(GFILOG_TYPE_WARNING, string.Format(Message, Params));
+			LogEntry(GFILOG_TYPE_WARNING, (Params == null || Params.Length == 0) ? Message : string.Format(Message, Params));
 		}
 
 		public static void LogError(string Message, params object[] Params)
 		{
-			LogEntry(GFILOG_TYPE_ERROR, string.Format(Message, Params));
+			LogEntry(GFILOG_TYPE_ERROR, (Params == null || Params.Length == 0) ? Message : string.Format(Message, Params));
 		}
 
 		private static void LogEntry(uint p_nLogLevel, string p_strMessage)

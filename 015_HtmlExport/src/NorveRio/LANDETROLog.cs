@@ -181,20 +181,19 @@ namespace NorveRio
 		}
 
 		/// <summary>
-		/// Message is a String.Format pattern, so literal braces in it must be doubled or
-		/// formatting throws.
+		/// With arguments, Message is a String.Format pattern; without, it is logged as it is.
 		/// </summary>
 		static public void LogInfo( String Message, params Object[] Params)
 		{
-			LogEntry(GFILOG_TYPE_INFORMATION, String.Format(Message, Params));
+			LogEntry(GFILOG_TYPE_INFORMATION, (Params == null || Params.Length == 0) ? Message : String.Format(Message, Params));
 		}
 		static public void LogWarning( String Message, params Object[] Params)
 		{
-			LogEntry(GFILOG_TYPE_WARNING, String.Format(Message, Params));
+			LogEntry(GFILOG_TYPE_WARNING, (Params == null || Params.Length == 0) ? Message : String.Format(Message, Params));
 		}
 		static public void LogError( String Message, params Object[] Params)
 		{
-			LogEntry(GFILOG_TYPE_ERROR, String.Format(Message, Params));
+			LogEntry(GFILOG_TYPE_ERROR, (Params == null || Params.Length == 0) ? Message : String.Format(Message, Params));
 		}
 		
 
