@@ -479,8 +479,9 @@ namespace geninfo
                 mInProfileData.strProfileName = new Byte[512];
                 mOutProfileData.strProfileName = new Byte[512];
                 IntPtr strPtr = Marshal.StringToHGlobalUni(ProfileName);
-                Marshal.Copy(strPtr, mInProfileData.strProfileName, 0, 512);
-                Marshal.Copy(strPtr, mOutProfileData.strProfileName, 0, 512);
+                int nCopyBytes = Math.Min(512, (ProfileName.Length + 1) * 2);
+                Marshal.Copy(strPtr, mInProfileData.strProfileName, 0, nCopyBytes);
+                Marshal.Copy(strPtr, mOutProfileData.strProfileName, 0, nCopyBytes);
                 inPipeData = Marshal.AllocHGlobal(Marshal.SizeOf(mInProfileData));
                 outPipeData = Marshal.AllocHGlobal(Marshal.SizeOf(mOutProfileData));
                 Marshal.StructureToPtr(mInProfileData, inPipeData, false);
