@@ -71,6 +71,7 @@ namespace OpenRemoteDesktop
 
         private ListViewColumnSorter lvwColumnSorter;
         public List<Machine> lstMachines = new List<Machine>();
+        private bool m_bRegisterRetrying = false;
 
         public UpdatesHistory()
         {
@@ -271,7 +272,7 @@ namespace OpenRemoteDesktop
                 // are cleared before that retry.
                 if (File.Exists(strRDPFilePath))
                 {
-                    if (ex.Message.ToUpper().Contains("CLASS NOT"))
+                    if (ex.Message.ToUpper().Contains("CLASS NOT") && !m_bRegisterRetrying)
                     {
                         tcOpenRemoteDesktop.TabPages.Clear();
                         Process proc = new Process();
@@ -282,8 +283,16 @@ namespace OpenRemoteDesktop
                         proc.Start();
                         proc.WaitForExit();
 
-                        CreateNewConnection(MachineName, DomainName, UserName, Password, 
-                                            ColorDepth, ShareDiskDrives, SharePrinters);
+                        m_bRegisterRetrying = true;
+                        try
+                        {
+                            CreateNewConnection(MachineName, DomainName, UserName, Password, 
+                                                ColorDepth, ShareDiskDrives, SharePrinters);
+                        }
+                        finally
+                        {
+                            m_bRegisterRetrying = false;
+                        }
                     }
                 }
                 else
