@@ -575,10 +575,9 @@ namespace Proxy
 			}
 			else
 			{
-				// An empty panel is taken out of the navigation control, not just hidden. Later
-				// calls that fill it again set Visible on a panel that is no longer a child, so it
-				// stays out of view for the rest of the page's life.
-				navigationControl.Controls.Remove(actnavCommonTasks);
+				// An empty panel is hidden but kept in the navigation control, so later calls
+				// that fill it again can show it.
+				actnavCommonTasks.Visible = false;
 			}
 
 
@@ -628,7 +627,7 @@ namespace Proxy
 			}
 			else
 			{
-				navigationControl.Controls.Remove(actionsNavigationPanel1);
+				actionsNavigationPanel1.Visible = false;
 			}
 
 		}
