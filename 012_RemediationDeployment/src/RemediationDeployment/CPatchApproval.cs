@@ -255,9 +255,16 @@ namespace RemediationDeployment
                         System.Windows.Forms.Application.DoEvents();
                     }
                     this.stopLoading = false;
+                    this.listViewPatches.VirtualListSize = 0;
+                    this.listPatches.Clear();
+                    lock (lockQueue)
+                    {
+                        this.queuePatches.Clear();
+                    }
                     LANDETROLog.LogInfo("Job cancelled.");
                 }
                 LANDETROLog.LogInfo("No current worker running (LV state: {0})...", listViewPatches.Enabled);
+                this.atLeastOneUnapproved = false;
                 if (enabled)
                 {
                     LANDETROLog.LogInfo("Starting worker for loading patches...");
@@ -335,9 +342,9 @@ namespace RemediationDeployment
                     this.textBoxFind.Enabled = true;
                     this.lblFind.Enabled = true;
                 }
-                // The virtual size follows patchCount. patchCount is set only at the end of
-                // LoadPatches, so during loading it stays at the previous value.
-                this.listViewPatches.VirtualListSize = this.patchCount;
+                // The virtual size follows the rows already in listPatches. patchCount is set
+                // only at the end of LoadPatches, so during loading it stays at the previous value.
+                this.listViewPatches.VirtualListSize = this.listPatches.Count;
                 if (progress == 100)
                 {
                     this.listViewPatches.BeginUpdate();
