@@ -361,6 +361,9 @@ namespace ReportPackUI
 
                 try
                 {
+                    if (e.Error != null)
+                        throw e.Error;
+
                     if (ReturnIsFileOpen(@runPath) == false)
                     {
 
@@ -386,6 +389,8 @@ namespace ReportPackUI
                             cancelBtn.Visible = false;
                             break;
                         case IDN_InstalledPrerequisite_ReportCenter:
+                            if (e.Error != null)
+                                goto case IDN_InstalledPrerequisite_None;
                             this.StartDownloadAndInstallOfPrerequisite(instPrerequisite);
                             break;
                         case IDN_InstalledPrerequisite_ReportPack:
