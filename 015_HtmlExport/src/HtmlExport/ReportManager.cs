@@ -171,12 +171,12 @@ namespace HtmlExport
             parameters.Add (new string[] { "CP_Sort", "" });
             parameters.Add (new string[] { "CP_LastScan", "False" });
 
-            // Only whether topCount is present and non-blank matters; the parameter is always set
-            // to "20", not the stored count.
+            // The parameter is added only when topCount is present and non-blank, and carries the
+            // stored count.
             string topCount = GetTopCount(reportId);
             if (topCount.Trim().Length > 0)
             {
-                parameters.Add (new string[] {"Pm-TopCount","20"});
+                parameters.Add (new string[] {"Pm-TopCount",topCount});
             }
 
             ////Internationalized pseudomacros
@@ -299,9 +299,9 @@ namespace HtmlExport
                 // The sort field is inserted into the SQL as written in the data file.
                 string sortCondition = sortField + (direction.ToLower().Equals("ascending") ? " ASC " : " DESC ");
 
-                // The secondary sort is appended only with a non-blank inner direction, even if
-                // the inner field itself is empty.
-                if (innerDirection.Trim().Length > 0)
+                // The secondary sort is appended only with a non-blank inner direction and a
+                // non-blank inner field.
+                if (innerDirection.Trim().Length > 0 && innerSortField.Trim().Length > 0)
                 {
                     sortCondition = sortCondition + ", " + innerSortField + (innerDirection.ToLower().Equals("ascending") ? " ASC " : " DESC ");
                 }
