@@ -89,6 +89,7 @@ namespace NorveRio
 		/// CSV size limit of 5 MB, 5 * 1024 * 1024 bytes.
 		/// </summary>
 		private static Int32 m_nLogFileLimit = 5242880;
+		private static readonly Object m_objInitLock = new Object();
 
 		#endregion
 
@@ -150,9 +151,7 @@ namespace NorveRio
 		/// </summary>
 		static public void InitializeLogging(String Source, String LogFile)
 		{
-			// Locks on the current source string, so callers serialise only while they see the
-			// same string instance.
-			lock (m_strSource)
+			lock (m_objInitLock)
 			{
                 if ((null != Source) && (0 != Source.Length)) m_strSource = Source;
 

@@ -66,6 +66,7 @@ namespace NorveRio
         /// 5 * 1024 * 1024 bytes, passed as the CSV size limit.
         /// </summary>
         private static int m_nLogFileLimit = 5242880; // 5MB
+        private static readonly object m_objInitLock = new object();
 
         /// <summary>
         /// Sets default source, log file name and registry key from the calling assembly and the
@@ -126,7 +127,7 @@ namespace NorveRio
             string strStringBuffer0, strStringBuffer1, strStringBuffer2, MyResource;
             // A null or empty argument keeps the current value, so Source alone or LogFile alone
             // can be changed.
-            lock (m_strSource)
+            lock (m_objInitLock)
             {
                 if (null != Source && 0 != Source.Length)
                     m_strSource = Source;
