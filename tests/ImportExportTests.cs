@@ -84,14 +84,17 @@ public class ImportExportTests : IDisposable
 	{
 		Wizard(source, "export", package);
 		// The target has the vulnerabilities already: the first is renamed, the second added
-		// again, the others kept.
+		// again, the others kept; and a filter spelt otherwise, replaced by the file's.
 		File.Copy(Path.Combine(source, "vulnerabilities.xml"), Path.Combine(target, "vulnerabilities.xml"));
-		Wizard(target, "file", package, "btnAutoRename btnAddNew btnKeepExisting");
+		File.WriteAllText(Path.Combine(target, "filters.xml"), "<filters><filter name=\"FULL REPORT\" description=\"Mine\" category=\"0\" /></filters>");
+		Wizard(target, "file", package, "btnAutoRename btnAddNew btnKeepExisting btnKeepExisting btnAddNew");
 
 		string vulnerabilities = Target("vulnerabilities.xml");
 		Assert.Contains("name=\"Anonymous FTP access(1)\"", vulnerabilities);
 		Assert.Equal(2, vulnerabilities.Split(new[] { "name=\"FTP banner discloses version\"" }, StringSplitOptions.None).Length - 1);
 		Assert.Equal(1, vulnerabilities.Split(new[] { "name=\"Weak SMB signing\"" }, StringSplitOptions.None).Length - 1);
+		Assert.Contains("name=\"FULL REPORT\" description=\"Everything the scans found.\"", Target("filters.xml"));
+		Assert.Contains("value=\"High\"", Target("filters.xml"));
 	}
 
 	[Fact]
@@ -127,13 +130,16 @@ public class ImportExportTests : IDisposable
 	}
 
 	[Fact]
-	public void AMissingOrUnreadableSourceStaysOnTheLocationPage()
+	public void AMissingOrUnreadableSourceOffersNothingToImport()
 	{
 		Assert.Contains("stays on: wizardPageSelectLocation", Wizard(target, "file", Path.Combine(source, "none.cfg")));
 		string output = Wizard(target, "file", Path.Combine(source, "profiles.xml"));
 		Assert.Contains("The configurations could not be imported.", output);
 		Assert.Contains("stays on: wizardPageSelectLocation", output);
 		Assert.Contains("stays on: wizardPageSelectLocation", Wizard(target, "instance", target));
+		// A package whose list of configurations can't be read.
+		File.WriteAllText(package, "LNSSPACK\nexport_configuration.xml 4\nnone\n");
+		Assert.Equal("nothing to choose, tree built: True\n", Wizard(target, "file", package));
 	}
 
 	[Fact]

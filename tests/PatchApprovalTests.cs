@@ -74,7 +74,7 @@ public class PatchApprovalTests : IClassFixture<PatchApprovalRun>, IDisposable
 	public void RefreshRequestsRereadTheOptionsAndTheStateGoesToTheScheduledScans()
 	{
 		Assert.Contains("info: All Patches | Auto-approve all patches (excluding service packs) as they become available | patches_deu.mdb", output);
-		// No row can be read (Jet), so no patch is unapproved: CheckUnapproved sends nothing.
+		// No row can be read (Jet), and an unapproved patch of the load before does not count: CheckUnapproved sends nothing.
 		Assert.Equal(new[] { "request: PatchApprovalState_AllApproved" }, output.Where(l => l.StartsWith("request:")).Distinct());
 	}
 

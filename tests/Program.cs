@@ -27,8 +27,9 @@ static class Program
 
 	/// <summary>
 	/// The executive-report page hears that a scan session finished while it is hidden, then is
-	/// shown by idAnalyzeUI: prints whether it loaded an exported report, the report, and whether
-	/// closing the console removed the export folders.
+	/// shown by idAnalyzeUI and hears of the next session while it builds that report: prints
+	/// whether it loaded an exported report, the reports, and whether closing the console removed
+	/// the export folders.
 	/// </summary>
 	static int ExecutiveReport(int session)
 	{
@@ -37,10 +38,13 @@ static class Program
 		{
 			Control page = console.Pages[1];
 			LinkLabel print = (LinkLabel)page.GetType().GetField("actionLinkLabelPrintReport", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page);
-			console.BroadcastRequest("idSecurityScanner", "BroadcastFromDelphiPlugin",
-				"<module name='SecurityScannerUI'><call><params><param name='ScanStarted' value='0'/><param name='SessionID' value='" + session + "'/></params></call></module>");
+			Action<int> finished = id => console.BroadcastRequest("idSecurityScanner", "BroadcastFromDelphiPlugin",
+				"<module name='SecurityScannerUI'><call><params><param name='ScanStarted' value='0'/><param name='SessionID' value='" + id + "'/></params></call></module>");
+			finished(session);
 			Console.WriteLine("loaded while hidden: " + print.Enabled);
-			console.SendRequest("idAnalyzeUI", "ExecutiveReport_NetworkVulnerabilitySummary", "OnShow", false);
+			console.SendRequest("idAnalyzeUI", "ExecutiveReport_NetworkVulnerabilitySummary", "OnShow", true);
+			// The next session finishes while that report is being built.
+			finished(session + 1);
 			Console.WriteLine("loaded on show: " + TestEnvironment.WaitFor(() => print.Enabled, 60));
 			foreach (string report in ExportFolders().SelectMany(dir => Directory.GetFiles(dir, "*.htm", SearchOption.AllDirectories)))
 				Console.WriteLine(File.ReadAllText(report));
@@ -106,8 +110,9 @@ static class Program
 	/// away again: the Jet provider that reads them is not implemented under Mono) and service packs
 	/// auto-approved: prints its info panel as it opens, after the options dialog also auto-approves
 	/// patches, after a switch to the second database once the options are cleared and after a
-	/// Refresh2 request once patches are auto-approved again; then the requests the scheduled-scans
-	/// page got, CheckUnapproved's among them.
+	/// Refresh2 request once patches are auto-approved again (an earlier load's unapproved patch
+	/// no longer counts); then the requests the scheduled-scans page got, CheckUnapproved's among
+	/// them.
 	/// </summary>
 	static int PatchApproval()
 	{
@@ -149,6 +154,8 @@ static class Program
 				TestEnvironment.Click(page, "cmbLanguages_SelectedIndexChanged", EventArgs.Empty);
 				print();
 				File.WriteAllText(Path.Combine(Environment.GetEnvironmentVariable("LANDETRO_DATA"), "autoremediation.xml"), "<autoremediation><property name=\"AutoApprovePatches\" value=\"1\"/></autoremediation>");
+				// An earlier load found an unapproved patch; the next load finds none.
+				page.GetType().GetField("atLeastOneUnapproved", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(page, true);
 				console.SendRequest("idScanProfiles", "idRemediationDeployment", "Refresh2", false);
 				print();
 				console.SendRequest("idScanProfiles", "idRemediationDeployment", "from framework", false, "<module><call method=\"CheckUnapproved\"/></module>");
@@ -202,7 +209,13 @@ static class Program
 				wizard.Close();
 				return;
 			}
-			TestEnvironment.WaitFor(() => ((Control)field("treeView")).Visible, 30);
+			bool built = TestEnvironment.WaitFor(() => ((Control)field("treeView")).Visible, 30);
+			if (((TreeView)field("treeView")).Nodes.Count == 0)
+			{
+				Console.WriteLine("nothing to choose, tree built: " + built);
+				wizard.Close();
+				return;
+			}
 			TestEnvironment.Click(wizard, "btnSelectAll_Click", EventArgs.Empty);
 			pages.Next();
 		};

@@ -85,6 +85,7 @@ public class ReportingTests : IDisposable
 		Assert.Contains("loaded on show: True", printed);
 		Assert.Contains("<TITLE>Network Vulnerability Summary_127.0.0.1_2026_12_01_102030</TITLE>", printed);
 		Assert.Contains("<td>HOSTB</td>", printed);
+		Assert.Contains("<TITLE>Network Vulnerability Summary_127.0.0.2_2026_12_02_080000</TITLE>", printed);
 		Assert.Contains("export folders left: 0", printed);
 	}
 
