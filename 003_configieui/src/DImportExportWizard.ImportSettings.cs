@@ -20,7 +20,7 @@ namespace configieui
                 // Names listed in the exceptions file, compared in lower case, are never imported
                 // even when checked. If the file is absent, nothing is excluded.
                 List<string> filteringReportExceptionsList = new List<string>();
-                List<int> bCheckFilter = new List<int>();
+                List<int> filterCategories = new List<int>();
                 string exceptionImpFilePath = Application.StartupPath + @"\Data\Exceptions\results_filtering_exceptions_im.txt";
                 if (File.Exists(exceptionImpFilePath))
                 {
@@ -34,10 +34,10 @@ namespace configieui
 				CRMIMODULELib.FiltersConfig ExportFiltersConfig = new CRMIMODULELib.FiltersConfigClass();
 				CRMIMODULELib.FiltersConfig ImportFiltersConfig = new CRMIMODULELib.FiltersConfigClass();
 				ImportFiltersConfig.UseAlternateStorage(strXMLFile);
-				int nLanguageID = 0;
-				int nVuln = 0;
+				int nFilterExists = 0;
+				int nRenamedExists = 0;
 				bool bIsSet = false;
-				string m_StrHostState = "";
+				string strNewFilterName = "";
 				ActionType nActionPerformed = ActionType.KeepExisting;
 				for (int i = 0; i < parentNodeFilteringReports.Nodes.Count; i++)
 				{
@@ -45,9 +45,9 @@ namespace configieui
 					if (parentNodeFilteringReports.Nodes[i].Nodes.Count == 0) 
 					{
 						TreeNode current = parentNodeFilteringReports.Nodes[i];
-						// bCheckFilter is reset for each filter so ImportFilter starts from an
+						// filterCategories is reset for each filter so ImportFilter starts from an
 						// empty list every time.
-						bCheckFilter.Clear();
+						filterCategories.Clear();
 						if (current.Checked && !filteringReportExceptionsList.Contains(current.Text.ToLower())) 
 						{
 							string strDisplayFilter = current.Text;
@@ -55,12 +55,12 @@ namespace configieui
 							// the tree node, so the lookup, the prompt and the import all use that
 							// name rather than the one first shown.
 							current.Text = CheckFilter(ExportFiltersConfig, current.Text);
-							ExportFiltersConfig.MoveToFilter(current.Text, out nLanguageID);
+							ExportFiltersConfig.MoveToFilter(current.Text, out nFilterExists);
 
 							// MoveToFilter reports 1 when a filter of that name is already stored
 							// locally; any other value is treated as free, and the filter is
 							// imported under its own name.
-							if (nLanguageID == 1) // filter name already exists in DB
+							if (nFilterExists == 1) // filter name already exists in DB
 							{
 								// In silent mode every clash keeps the local filter, and bIsSet
 								// stops the prompt from appearing at all.
@@ -82,7 +82,7 @@ namespace configieui
 									// Overwrite means the local filter is removed first, so the
 									// imported one takes its name instead of existing next to it.
 									ExportFiltersConfig.RemoveFilter(current.Text);
-									ImportFilter(ImportFiltersConfig, ExportFiltersConfig, strDisplayFilter, current.Text, ref bCheckFilter);
+									ImportFilter(ImportFiltersConfig, ExportFiltersConfig, strDisplayFilter, current.Text, ref filterCategories);
 								}
 
 								// otherwise the option is to keep the existing Reporting Configuration, so nothing will be done, the original Reporting Configuration from DB will be maintained
@@ -95,29 +95,29 @@ namespace configieui
 										// counting from 1. For example, if "Custom (1)" and
 										// "Custom (2)" exist, the filter is imported as "Custom
 										// (3)".
-										nVuln = 0;
-										int countVuln = 1;
-										ExportFiltersConfig.MoveToFilter(current.Text + " (" + countVuln + ")", out nVuln);
+										nRenamedExists = 0;
+										int countRename = 1;
+										ExportFiltersConfig.MoveToFilter(current.Text + " (" + countRename + ")", out nRenamedExists);
 
-										while (nVuln == 1)
+										while (nRenamedExists == 1)
 										{
-											countVuln++;
-											ExportFiltersConfig.MoveToFilter(current.Text + " (" + countVuln + ")", out nVuln);
+											countRename++;
+											ExportFiltersConfig.MoveToFilter(current.Text + " (" + countRename + ")", out nRenamedExists);
 										}
-										if (nVuln == 0)
-											m_StrHostState = current.Text + " (" + countVuln + ")";
+										if (nRenamedExists == 0)
+											strNewFilterName = current.Text + " (" + countRename + ")";
 										else
-											m_StrHostState = current.Text + " (" + countVuln + ")";
+											strNewFilterName = current.Text + " (" + countRename + ")";
 
 										// strDisplayFilter still holds the name as read from the
 										// tree, which is how the filter is found in the imported
-										// file; m_StrHostState is the name it is stored under.
-										ImportFilter(ImportFiltersConfig, ExportFiltersConfig, strDisplayFilter, m_StrHostState, ref bCheckFilter);
+										// file; strNewFilterName is the name it is stored under.
+										ImportFilter(ImportFiltersConfig, ExportFiltersConfig, strDisplayFilter, strNewFilterName, ref filterCategories);
 									}
 								}
 							}
 							else
-								ImportFilter(ImportFiltersConfig, ExportFiltersConfig, strDisplayFilter, current.Text, ref bCheckFilter);
+								ImportFilter(ImportFiltersConfig, ExportFiltersConfig, strDisplayFilter, current.Text, ref filterCategories);
 						}
 					}
 					else
@@ -129,14 +129,14 @@ namespace configieui
 							TreeNode current = parentNodeFilteringReports.Nodes[i].Nodes[j];
 							// The name is converted only after the exception list is checked, so
 							// the exception list is matched against the name as shown.
-							bCheckFilter.Clear();
+							filterCategories.Clear();
 							if (current.Checked && !filteringReportExceptionsList.Contains(current.Text.ToLower())) 
 							{
 								string strDisplayFilter = current.Text;
 								current.Text = CheckFilter(ExportFiltersConfig, current.Text);
-								ExportFiltersConfig.MoveToFilter(current.Text, out nLanguageID);
+								ExportFiltersConfig.MoveToFilter(current.Text, out nFilterExists);
 
-								if (nLanguageID == 1) // filter name already exists in DB
+								if (nFilterExists == 1) // filter name already exists in DB
 								{
 									if (bSilent)
 									{
@@ -150,7 +150,7 @@ namespace configieui
 									if (nActionPerformed == ActionType.AddNew)
 									{
 										ExportFiltersConfig.RemoveFilter(current.Text);
-										ImportFilter(ImportFiltersConfig, ExportFiltersConfig, strDisplayFilter, current.Text, ref bCheckFilter);
+										ImportFilter(ImportFiltersConfig, ExportFiltersConfig, strDisplayFilter, current.Text, ref filterCategories);
 									}
 
 									// otherwise the option is to keep the existing profile, so nothing will be done, the original profile from DB will be maintained
@@ -159,26 +159,26 @@ namespace configieui
 										// so this means the profile will be imported with another name, because rename option was selected
 										if (nActionPerformed == ActionType.Rename)
 										{
-											nVuln = 0;
-											int countVuln = 1;
-											ExportFiltersConfig.MoveToFilter(current.Text + " (" + countVuln + ")", out nVuln);
+											nRenamedExists = 0;
+											int countRename = 1;
+											ExportFiltersConfig.MoveToFilter(current.Text + " (" + countRename + ")", out nRenamedExists);
 
-											while (nVuln == 1)
+											while (nRenamedExists == 1)
 											{
-												countVuln++;
-												ExportFiltersConfig.MoveToFilter(current.Text + " (" + countVuln + ")", out nVuln);
+												countRename++;
+												ExportFiltersConfig.MoveToFilter(current.Text + " (" + countRename + ")", out nRenamedExists);
 											}
-											if (nVuln == 0)
-												m_StrHostState = current.Text + " (" + countVuln + ")";
+											if (nRenamedExists == 0)
+												strNewFilterName = current.Text + " (" + countRename + ")";
 											else
-												m_StrHostState = current.Text + " (" + countVuln + ")";
+												strNewFilterName = current.Text + " (" + countRename + ")";
 
-											ImportFilter(ImportFiltersConfig, ExportFiltersConfig, strDisplayFilter, m_StrHostState, ref bCheckFilter);
+											ImportFilter(ImportFiltersConfig, ExportFiltersConfig, strDisplayFilter, strNewFilterName, ref filterCategories);
 										}
 									}
 								}
 								else
-									ImportFilter(ImportFiltersConfig, ExportFiltersConfig, strDisplayFilter, current.Text, ref bCheckFilter);
+									ImportFilter(ImportFiltersConfig, ExportFiltersConfig, strDisplayFilter, current.Text, ref filterCategories);
 							}
 						}
 					}
