@@ -516,7 +516,7 @@ namespace Proxy
 				SetWindowPos(m_hForm, HWND_TOP, 0, 0, panelPageContent.Width, panelPageContent.Height, SWP_NOZORDER | SWP_FRAMECHANGED | SWP_SHOWWINDOW | SWP_NOCOPYBITS);
 				// A null region invalidates the whole plugin window, and UpdateWindow repaints it
 				// at once after the resize.
-				InvalidateRgn(m_hForm, (IntPtr)0, false);
+				InvalidateRgn(m_hForm, IntPtr.Zero, false);
 				UpdateWindow(m_hForm);
 			}
 		}

@@ -203,7 +203,7 @@ namespace NorveRio
 		{
             if ((null != m_strSource) && (null != m_strLogFile))
             {
-                UIntPtr hndl = (UIntPtr)0;
+                UIntPtr hndl = UIntPtr.Zero;
 
                 String strSource = m_strSource;
                 if (gfilog_start_ex_w(ref hndl, RequestWithReg, strSource, m_nLocking, m_strLogFile, m_strRegistryKey, m_nOutputType, m_nLogFileLimit))
