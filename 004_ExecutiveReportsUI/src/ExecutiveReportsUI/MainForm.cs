@@ -331,7 +331,8 @@ namespace ExecutiveReportsUI
             // so navigating the browser is allowed. e.Result is the location returned by
             // ThreadStart.
             NavigateToUrl(e.Result.ToString());
-            if (isReallyVisible && (upToDateSessionID != 0) && (upToDateSessionID != sessionIDOfTheDisplayedReport))
+            // A session that finished meanwhile is built now; GenerateReportPackReport skips the one shown.
+            if (isReallyVisible && (upToDateSessionID != 0))
             {
                 GenerateReportPackReport(upToDateSessionID);
             }
